@@ -22,6 +22,7 @@ public class BesoinsModifier : MonoBehaviour
 	// Use this for initialization
 	public void Awake()
 	{
+        DontDestroyOnLoad(gameObject);
         // On the "Accueil" scene a positive saved PlusSleep with "Launched" at 0 reloads the flags
         // and jumps straight to "Room".
         if (SceneManager.GetActiveScene().name == "Accueil")

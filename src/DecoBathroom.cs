@@ -766,7 +766,7 @@ public class DecoBathroom : MonoBehaviour
 		// Every sprite under "Element - bath" is hidden, and then only the browsed one is enabled.
 		// This also hides the bathAV sprites when they are children of that object.
 		bath = GameObject.Find("Element - bath").GetComponentsInChildren<UISprite>();
-		foreach (var item in bath)
+		foreach (UISprite item in bath)
 		{
 			item.enabled = false;
 		}
@@ -940,7 +940,7 @@ public class DecoBathroom : MonoBehaviour
         // key.
         toiletOrder = PlayerPrefs.GetInt("BathroomToilet");
 		toilet = GameObject.Find("Element - toilet").GetComponentsInChildren<UISprite>();
-		foreach (var item in toilet)
+		foreach (UISprite item in toilet)
 		{
 			item.enabled = false;
 		}
@@ -1119,7 +1119,7 @@ public class DecoBathroom : MonoBehaviour
 
         wallOrder = PlayerPrefs.GetInt("BathroomWall");
 		wall = GameObject.Find("Element - wall").GetComponentsInChildren<UISprite>();
-		foreach (var item in wall)
+		foreach (UISprite item in wall)
 		{
 			item.enabled = false;
 		}
@@ -1372,7 +1372,7 @@ public class DecoBathroom : MonoBehaviour
 
         windowOrder = PlayerPrefs.GetInt("BathroomWindow");
 		window = GameObject.Find("Element - window").GetComponentsInChildren<UISprite>();
-		foreach (var item in window)
+		foreach (UISprite item in window)
 		{
 			item.enabled = false;
 		}
@@ -1599,7 +1599,7 @@ public class DecoBathroom : MonoBehaviour
 
         carpetOrder = PlayerPrefs.GetInt("BathroomCarpet");
 		carpet = GameObject.Find("Element - carpet").GetComponentsInChildren<UISprite>();
-		foreach (var item in carpet)
+		foreach (UISprite item in carpet)
 		{
 			item.enabled = false;
 		}
@@ -1803,7 +1803,7 @@ public class DecoBathroom : MonoBehaviour
 
         groundOrder = PlayerPrefs.GetInt("BathroomGround");
 		ground = GameObject.Find("Element - ground").GetComponentsInChildren<UISprite>();
-		foreach (var item in ground)
+		foreach (UISprite item in ground)
 		{
 			item.enabled = false;
 		}
@@ -2206,7 +2206,7 @@ public class DecoBathroom : MonoBehaviour
 
         tileOrder = PlayerPrefs.GetInt("BathroomTile");
 		tile = GameObject.Find("Element - tile").GetComponentsInChildren<UISprite>();
-		foreach (var item in tile)
+		foreach (UISprite item in tile)
 		{
 			item.enabled = false;
 		}
