@@ -22,7 +22,9 @@ public abstract class Host : IDisposable
         Engine.Reset();
         SceneManager.sceneLoaded += (scene, mode) => { if (scenes.TryGetValue(scene.name, out Action build)) build(); };
         scenes["Oeuf"] = BuildOeuf;
-        scenes["Accueil"] = () => { BuildLoader(); Make("Button - Photo"); BuildBars(); };
+        scenes["Accueil"] = () => BuildHome();
+        scenes["Room"] = BuildRoom;
+        scenes["Bathroom"] = () => { BuildHome().AddComponent<BathManager>(); Make("CFXM3_FireRain"); };
     }
 
     public void Dispose() { File.Delete(save); }
@@ -67,6 +69,44 @@ public abstract class Host : IDisposable
         loader.AddComponent<Loader>();
         loader.AddComponent<Sound>();
         return loader;
+    }
+
+    /// <summary>What the four home rooms share: the loader, the photo button, bars and coins.</summary>
+    protected static GameObject BuildHome()
+    {
+        GameObject loader = BuildLoader();
+        Make("Button - Photo");
+        BuildBars();
+        return loader;
+    }
+
+    /// <summary>The bedroom: the light button's sound, the night overlay, lamps and the pet's spot.</summary>
+    protected static void BuildRoom()
+    {
+        BuildHome();
+        Make("Button - Light").AddComponent<AudioSource>();
+        Make("Nuit").AddComponent<UISprite>().enabled = false;
+        Make("Lamp", null, "Light").AddComponent<UISprite>();
+        Make("Lamp PLY", null, "Light_PLY").AddComponent<Renderer>();
+        Make("CFXM3_Snow");
+        Make("AnimationArthur");
+        Make("Light Manager").AddComponent<LightManager>();
+    }
+
+    /// <summary>The need flags set on the persistent BesoinsModifier, by name.</summary>
+    protected static string Flags()
+    {
+        BesoinsModifier m = Modifiers;
+        List<string> on = new List<string>();
+        if (m.joyPlus == 1) on.Add("joyPlus");
+        if (m.joyMin == 1) on.Add("joyMin");
+        if (m.hungerPlus == 1) on.Add("hungerPlus");
+        if (m.hungerMin == 1) on.Add("hungerMin");
+        if (m.toiletPlus == 1) on.Add("toiletPlus");
+        if (m.toiletMin == 1) on.Add("toiletMin");
+        if (m.sleepPlus == 1) on.Add("sleepPlus");
+        if (m.sleepMin == 1) on.Add("sleepMin");
+        return string.Join(" ", on);
     }
 
     /// <summary>The home screens' needs bars and coin counter.</summary>
