@@ -8,8 +8,8 @@ public class CakeRandom : MonoBehaviour {
 	// Use this for initialization
 	void Start ()
     {
-        // Random.Range with ints excludes the upper bound, so only Cake01 to Cake04 can be picked.
-        GameObject cakeObject = GameObject.Find("Cake0" + Random.Range(1, 5));
+        // Random.Range with ints excludes the upper bound, so Cake01 to Cake05 can be picked.
+        GameObject cakeObject = GameObject.Find("Cake0" + Random.Range(1, 6));
         UI2DSprite cake = cakeObject.GetComponent<UI2DSprite>();
         cake.enabled = true;
         // Each cake count stops at 20, but the ingredients below are still used up when it is

@@ -547,6 +547,21 @@ public class FoodManager : MonoBehaviour
 			}
 		}
 		
+		// Cooked cakes, Cake01 to Cake05, are synced the same way.
+		for(int n = 1; n <= 5; n++){
+			if(PlayerPrefs.GetInt("CountCake0" + n) != 0){
+				if(GameObject.Find("Cake0" + n + "(Clone)") == null){
+					GameObject aCake = Instantiate(Resources.Load("Cake0" + n)) as GameObject;
+					aCake.transform.parent = food.transform;
+				}
+			}
+			else{
+				if(GameObject.Find("Cake0" + n + "(Clone)") != null){
+					Destroy (GameObject.Find("Cake0" + n + "(Clone)").gameObject);
+				}
+			}
+		}
+		
 		
 		// Scale is set again on every frame, so icons created in this frame also get it. The loop
 		// variable shadows the food field only inside this loop.

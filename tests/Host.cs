@@ -24,6 +24,7 @@ public abstract class Host : IDisposable
         scenes["Oeuf"] = BuildOeuf;
         scenes["Accueil"] = () => BuildHome();
         scenes["Room"] = BuildRoom;
+        scenes["Kitchen"] = BuildKitchen;
         scenes["Bathroom"] = () => { BuildHome().AddComponent<BathManager>(); Make("CFXM3_FireRain"); };
     }
 
@@ -91,6 +92,24 @@ public abstract class Host : IDisposable
         Make("CFXM3_Snow");
         Make("AnimationArthur");
         Make("Light Manager").AddComponent<LightManager>();
+    }
+
+    /// <summary>The kitchen: the pet's drop target, the drag root, the food grid and the market hint.</summary>
+    protected static void BuildKitchen()
+    {
+        BuildHome();
+        Make("Container - Arthur").AddComponent<Collider>();
+        Make("DragDrop");
+        Make("Grid").AddComponent<UIGrid>();
+        Make("Go to market", Make("Menu - MarketVis").transform);
+        Make("Food Manager").AddComponent<FoodManager>();
+    }
+
+    /// <summary>Drag and drop: the item ends under its drop target.</summary>
+    protected static GameObject Drop(GameObject item, string target)
+    {
+        item.transform.parent = GameObject.Find(target).transform;
+        return item;
     }
 
     /// <summary>The need flags set on the persistent BesoinsModifier, by name.</summary>
