@@ -582,7 +582,7 @@ public class Clothes : MonoBehaviour
 
         // Within this method, the equipped scan below rewrites "Eyes" and the texture whenever it
         // finds a match.
-        eyesOrder = PlayerPrefs.GetInt("Yeux");
+        eyesOrder = PlayerPrefs.GetInt("Eyes");
         // The checks run in ascending order and none of them stops early. If several keys hold 2,
         // the highest-numbered item decides both the texture and the stored index. If none holds
         // 2, the material keeps its current texture and the index is left unchanged.

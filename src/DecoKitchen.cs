@@ -938,7 +938,7 @@ public class DecoKitchen : MonoBehaviour {
         }
 
             //FRIDGE 01
-            fridgeOrder = PlayerPrefs.GetInt("KitchenFrigo");
+            fridgeOrder = PlayerPrefs.GetInt("KitchenFridge");
 
         if (PlayerPrefs.GetInt("KitchenFrigo01") == 2)
         {

@@ -135,7 +135,7 @@ public class SetPlayerPrefs : MonoBehaviour {
 			PlayerPrefs.SetInt("KitchenWall",0);
 			PlayerPrefs.SetInt("KitchenTable",0);
 			
-			PlayerPrefs.SetInt("BathroomCurtain",0);
+			PlayerPrefs.SetInt("BathroomCarpet",0);
 			PlayerPrefs.SetInt("BathroomBath",0);
 			PlayerPrefs.SetInt("BathroomToilet",0);
 			PlayerPrefs.SetInt("BathroomWindow",0);
