@@ -25,6 +25,7 @@ public abstract class Host : IDisposable
         scenes["Accueil"] = () => BuildHome();
         scenes["Room"] = BuildRoom;
         scenes["Kitchen"] = BuildKitchen;
+        scenes["Game"] = () => BuildGameLoader();
         scenes["Bathroom"] = () => { BuildHome().AddComponent<BathManager>(); Make("CFXM3_FireRain"); };
     }
 
@@ -92,6 +93,37 @@ public abstract class Host : IDisposable
         Make("CFXM3_Snow");
         Make("AnimationArthur");
         Make("Light Manager").AddComponent<LightManager>();
+    }
+
+    /// <summary>A play-room or game scene: the loader with LoaderInGame, and its quit menu.</summary>
+    protected static GameObject BuildGameLoader()
+    {
+        GameObject loader = BuildLoader();
+        loader.AddComponent<LoaderInGame>();
+        Make("Quit");
+        return loader;
+    }
+
+    /// <summary>What the game scenes share: the game-over panel, the "Games" labels and sound.</summary>
+    protected static void BuildGameUI()
+    {
+        Make("Game Over").transform.localPosition = new Vector3(100000, 0, 0);
+        Make("Label - Score").AddComponent<UILabel>();
+        Make("Label - Best Score").AddComponent<UILabel>();
+        Make("Label - Score UI").AddComponent<UILabel>();
+        Make("Label - Timer").AddComponent<UILabel>();
+        Make("Timer");
+        GameObject games = Make("Games");
+        games.AddComponent<AudioSource>();
+        games.AddComponent<Games>();
+    }
+
+    /// <summary>Home, then the play room "Game".</summary>
+    protected void PlayRoom()
+    {
+        Launch();
+        Find<Loader>("Loader").Game();
+        Engine.Frame(Frame);
     }
 
     /// <summary>The kitchen: the pet's drop target, the drag root, the food grid and the market hint.</summary>

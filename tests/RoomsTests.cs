@@ -18,7 +18,7 @@ public class RoomsTests : Host
     [Fact]
     public void EachRoomButtonOpensItsSceneWithItsNeedProfile()
     {
-        foreach (string name in new[] { "Kitchen", "Market", "Clothes", "DecoAccueil", "DecoBathroom", "DecoKitchen", "DecoRoom", "Cook", "Game" })
+        foreach (string name in new[] { "Market", "Clothes", "DecoAccueil", "DecoBathroom", "DecoKitchen", "DecoRoom", "Cook" })
             scenes[name] = () => { BuildLoader(); Make("Button - Photo"); };
         Launch();
         PlayerPrefs.SetFloat("BarToilet", 0.5f);
@@ -43,10 +43,7 @@ public class RoomsTests : Host
     [Fact]
     public void ThePlayRoomButtonsGoHomeAndKeepTheFlags()
     {
-        scenes["Game"] = () => { BuildLoader().AddComponent<LoaderInGame>(); Make("Quit"); };
-        Launch();
-        Find<Loader>("Loader").Game();
-        Engine.Frame(Frame);
+        PlayRoom();
         LoaderInGame loader = Find<LoaderInGame>("Loader");
         Time.timeScale = 0;
         loader.Room();
