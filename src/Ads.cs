@@ -60,8 +60,8 @@ public class Ads : MonoBehaviour
 
 	public void AdsShow()
 	{
-		// Also requires "Tuto" equal to 1, so no ads appear before that value is set.
-		if (PlayerPrefs.GetInt("NoAds") != 0 || PlayerPrefs.GetInt("Tuto") != 1)
+		// Also requires "TutoGame" equal to 1, so no ads appear before the tutorial is done.
+		if (PlayerPrefs.GetInt("NoAds") != 0 || PlayerPrefs.GetInt("TutoGame") != 1)
 		{
 			return;
 		}
@@ -86,7 +86,7 @@ public class Ads : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Same as AdsShow but with a 25-second threshold and no "Tuto" check.
+	/// Same as AdsShow but with a 25-second threshold and no "TutoGame" check.
 	/// </summary>
 	public void AdsImmediate()
 	{
