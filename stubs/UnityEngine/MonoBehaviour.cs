@@ -79,13 +79,12 @@ namespace UnityEngine
         }
     }
 
-    public class YieldInstruction { }
-    public class WaitForSeconds : YieldInstruction
+    public class WaitForSeconds
     {
         internal float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
-    public class WaitForEndOfFrame : YieldInstruction { }
+    public class WaitForEndOfFrame { }
 
     [AttributeUsage(AttributeTargets.Field)]
     public class HideInInspector : Attribute { }

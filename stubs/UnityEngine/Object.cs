@@ -34,20 +34,19 @@ namespace UnityEngine
             if (go != null) go.transform.root.gameObject.keep = true;
         }
 
-        public static T Instantiate<T>(T original) where T : Object
+        /// <summary>Copies a GameObject with its components and children, named "(Clone)".</summary>
+        public static Object Instantiate(Object original)
         {
-            GameObject source = original as GameObject ?? (original as Component)?.gameObject;
+            GameObject source = (GameObject)original;
             GameObject copy = source.Clone(null);
             copy.name = source.name + "(Clone)";
             copy.AwakeTree();
-            if (original is Component c) return (T)(Object)copy.GetComponent(c.GetType());
-            return (T)(Object)copy;
+            return copy;
         }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            T copy = Instantiate(original);
-            GameObject go = copy as GameObject ?? (copy as Component)?.gameObject;
-            go.transform.position = position;
+            GameObject copy = (GameObject)Instantiate(original);
+            copy.transform.position = position;
             return copy;
         }
     }
@@ -116,7 +115,6 @@ namespace UnityEngine
         }
 
         public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
-        public Component GetComponent(Type type) { return components.FirstOrDefault(type.IsInstanceOfType); }
         public T[] GetComponentsInChildren<T>()
         {
             if (!activeInHierarchy) return new T[0];
