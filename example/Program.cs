@@ -1,5 +1,5 @@
 // The start: does the Unity player's part. It builds, in code, what the scenes "Oeuf" and
-// "Accueil" hold (only the objects their scripts look up), loads "Oeuf" and plays a short session.
+// "Accueil" hold (Scenes), loads "Oeuf" and plays a short session.
 // First run (no save): hatch the egg, go home, let a few minutes pass, show the needs and quit.
 // Later runs go straight home and show the needs after the time away. The save file's path is
 // PLAYERPREFS_PATH (default: playerprefs.prefs.json here).
@@ -9,47 +9,6 @@ using UnityEngine.SceneManagement;
 
 static class Program
 {
-    static GameObject Make(string name, Transform parent = null)
-    {
-        GameObject g = new GameObject(name);
-        g.transform.parent = parent;
-        return g;
-    }
-
-    static void BuildOeuf()
-    {
-        GameObject instance = Make("Instance");
-        instance.AddComponent<SetPlayerPrefs>();
-        instance.AddComponent<BesoinsModifier>();
-        instance.AddComponent<TimeCompare>();
-        instance.AddComponent<BesoinsManager>();
-        instance.AddComponent<Ads>();
-        GameObject loader = Make("Loader");
-        loader.AddComponent<Loader>();
-        loader.AddComponent<Sound>();
-        GameObject egg = Make("Oeuf");
-        egg.AddComponent<Animator>();
-        egg.AddComponent<AudioSource>();
-        egg.AddComponent<AnimationEgg>();
-        Make("Arthur");
-        Make("SpotlightDel").AddComponent<Light>();
-    }
-
-    static void BuildAccueil()
-    {
-        GameObject loader = Make("Loader");
-        loader.AddComponent<Loader>();
-        loader.AddComponent<Sound>();
-        Make("Button - Photo");
-        GameObject bars = Make("Bars");
-        foreach (string need in new[] { "Joy", "Hunger", "Toilet", "Sleep" })
-            Make("Control - " + need + " Progress Bar", bars.transform).AddComponent<UISlider>();
-        bars.AddComponent<BesoinsProgress>();
-        GameObject coins = Make("Coin Display");
-        coins.AddComponent<UILabel>();
-        coins.AddComponent<CoinDisplay>();
-    }
-
     static void Show(string when)
     {
         string bars = "";
@@ -62,8 +21,8 @@ static class Program
     {
         SceneManager.sceneLoaded += (scene, mode) =>
         {
-            if (scene.name == "Oeuf") BuildOeuf();
-            if (scene.name == "Accueil") BuildAccueil();
+            if (scene.name == "Oeuf") Scenes.BuildOeuf();
+            if (scene.name == "Accueil") Scenes.BuildHome();
             Console.WriteLine("scene " + scene.name + (mode == LoadSceneMode.Additive ? " (over the current one)" : ""));
         };
         SceneManager.LoadScene("Oeuf");

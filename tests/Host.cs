@@ -31,13 +31,7 @@ public abstract class Host : IDisposable
 
     public void Dispose() { File.Delete(save); }
 
-    protected static GameObject Make(string name, Transform parent = null, string tag = null)
-    {
-        GameObject g = new GameObject(name);
-        g.transform.parent = parent;
-        if (tag != null) g.tag = tag;
-        return g;
-    }
+    protected static GameObject Make(string name, Transform parent = null, string tag = null) { return Scenes.Make(name, parent, tag); }
 
     protected static T Find<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
 
@@ -47,40 +41,11 @@ public abstract class Host : IDisposable
 
     protected static BesoinsModifier Modifiers { get { return Find<BesoinsModifier>("Instance"); } }
 
-    /// <summary>The launch scene: the persistent "Instance", the loader, the egg and the pet.</summary>
-    protected static void BuildOeuf()
-    {
-        GameObject instance = Make("Instance");
-        instance.AddComponent<SetPlayerPrefs>();
-        instance.AddComponent<BesoinsModifier>();
-        instance.AddComponent<TimeCompare>();
-        instance.AddComponent<BesoinsManager>();
-        instance.AddComponent<Ads>();
-        BuildLoader();
-        GameObject egg = Make("Oeuf");
-        egg.AddComponent<Animator>();
-        egg.AddComponent<AudioSource>();
-        egg.AddComponent<AnimationEgg>();
-        Make("Arthur");
-        Make("SpotlightDel").AddComponent<Light>();
-    }
+    protected static void BuildOeuf() { Scenes.BuildOeuf(); }
 
-    protected static GameObject BuildLoader()
-    {
-        GameObject loader = Make("Loader");
-        loader.AddComponent<Loader>();
-        loader.AddComponent<Sound>();
-        return loader;
-    }
+    protected static GameObject BuildLoader() { return Scenes.BuildLoader(); }
 
-    /// <summary>What the four home rooms share: the loader, the photo button, bars and coins.</summary>
-    protected static GameObject BuildHome()
-    {
-        GameObject loader = BuildLoader();
-        Make("Button - Photo");
-        BuildBars();
-        return loader;
-    }
+    protected static GameObject BuildHome() { return Scenes.BuildHome(); }
 
     /// <summary>The bedroom: the light button's sound, the night overlay, lamps and the pet's spot.</summary>
     protected static void BuildRoom()
@@ -158,18 +123,6 @@ public abstract class Host : IDisposable
         if (m.sleepPlus == 1) on.Add("sleepPlus");
         if (m.sleepMin == 1) on.Add("sleepMin");
         return string.Join(" ", on);
-    }
-
-    /// <summary>The home screens' needs bars and coin counter.</summary>
-    protected static void BuildBars()
-    {
-        GameObject bars = Make("Bars");
-        foreach (string need in new[] { "Joy", "Hunger", "Toilet", "Sleep" })
-            Make("Control - " + need + " Progress Bar", bars.transform).AddComponent<UISlider>();
-        bars.AddComponent<BesoinsProgress>();
-        GameObject coins = Make("Coin Display");
-        coins.AddComponent<UILabel>();
-        coins.AddComponent<CoinDisplay>();
     }
 
     protected static void SetBars(float joy, float hunger, float toilet, float sleep)
