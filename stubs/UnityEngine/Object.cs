@@ -1,7 +1,6 @@
 // Stand-in for Unity's UnityEngine.Object, GameObject, Component, Behaviour and Transform
 // (the scene graph), with only the members the game's scripts call plus the host's AddComponent
 // and SendMessage. Written from the scripts' calls and Unity's public documentation.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -137,7 +136,7 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         public Transform transform { get { return gameObject.transform; } }
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
-        public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+        public string tag { get { return gameObject.tag; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
         public T[] GetComponentsInChildren<T>() { return gameObject.GetComponentsInChildren<T>(); }
         internal virtual Component CloneFor(GameObject owner) { return (Component)MemberwiseClone(); }
