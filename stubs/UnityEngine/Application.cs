@@ -42,7 +42,7 @@ namespace UnityEngine
         public static float timeScale = 1f;
         public static float deltaTime { get; internal set; }
         public static float time { get; internal set; }
-        public static float fixedDeltaTime = 0.02f;
+        internal const float fixedDeltaTime = 0.02f;
     }
 
     public enum KeyCode { Escape }

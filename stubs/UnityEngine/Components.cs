@@ -141,12 +141,11 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Not simulated: AddForce changes velocity by force x fixed step / mass.</summary>
+    /// <summary>Not simulated: AddForce changes velocity by force x fixed step / mass (1).</summary>
     public class Rigidbody2D : Component
     {
         public Vector2 velocity;
-        public float mass = 1f;
-        public void AddForce(Vector2 force) { velocity += force * Time.fixedDeltaTime / mass; }
+        public void AddForce(Vector2 force) { velocity += force * Time.fixedDeltaTime; }
     }
 
     public class Collider : Behaviour { }

@@ -49,11 +49,7 @@ namespace UnityEngine
         public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.invokes.Add(new Engine.Pending(this, methodName, Time.time + time, repeatRate)); }
         public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(p => p.owner == this && p.method == methodName); }
 
-        public Coroutine StartCoroutine(string methodName)
-        {
-            MethodInfo m = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            return StartCoroutine((IEnumerator)m.Invoke(this, null));
-        }
+        public void StartCoroutine(string methodName) { Call(methodName, null); }
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             Coroutine c = new Coroutine { owner = this, routine = routine };

@@ -54,7 +54,6 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
         internal bool keep;
-        internal bool inScene;
         bool active = true;
         public string tag = "Untagged";
         public Transform transform { get; private set; }
@@ -63,7 +62,6 @@ namespace UnityEngine
         internal GameObject(string name, bool inScene)
         {
             this.name = name;
-            this.inScene = inScene;
             transform = new Transform();
             transform.gameObject = this;
             components.Add(transform);

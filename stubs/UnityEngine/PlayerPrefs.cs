@@ -45,7 +45,7 @@ namespace UnityEngine
         public static void SetFloat(string key, float value) { Remove(key); Data.floats[key] = value; }
         public static void SetString(string key, string value) { Remove(key); Data.strings[key] = value; }
         public static bool HasKey(string key) { return Data.ints.ContainsKey(key) || Data.floats.ContainsKey(key) || Data.strings.ContainsKey(key); }
-        public static void Save() { File.WriteAllText(Path, JsonSerializer.Serialize(Data)); }
+        internal static void Save() { File.WriteAllText(Path, JsonSerializer.Serialize(Data)); }
 
         internal static void Reset() { store = null; }
     }
