@@ -582,7 +582,6 @@ public class Clothes : MonoBehaviour
 
         // Within this method, the equipped scan below rewrites "Eyes" and the texture whenever it
         // finds a match.
-        eyesOrder = PlayerPrefs.GetInt("Eyes");
         // The checks run in ascending order and none of them stops early. If several keys hold 2,
         // the highest-numbered item decides both the texture and the stored index. If none holds
         // 2, the material keeps its current texture and the index is left unchanged.
@@ -631,6 +630,7 @@ public class Clothes : MonoBehaviour
             eyes.mainTexture = yeux09;
             PlayerPrefs.SetInt("Eyes", 8);
         }
+        eyesOrder = PlayerPrefs.GetInt("Eyes");
     }
 
     /// <summary>
@@ -713,7 +713,6 @@ public class Clothes : MonoBehaviour
             price.text = "0";
         }
 
-        headOrder = PlayerPrefs.GetInt("Head");
         if (PlayerPrefs.GetInt("Head01") == 2)
         {
             head.mainTexture = head01;
@@ -744,6 +743,7 @@ public class Clothes : MonoBehaviour
             head.mainTexture = head06;
             PlayerPrefs.SetInt("Head", 5);
         }
+        headOrder = PlayerPrefs.GetInt("Head");
     }
 
     /// <summary>
@@ -821,7 +821,6 @@ public class Clothes : MonoBehaviour
             price.text = "0";
         }
 
-        bodyOrder = PlayerPrefs.GetInt("Body");
         if (PlayerPrefs.GetInt("Corps01") == 2)
         {
             body.mainTexture = corps01;
@@ -853,6 +852,7 @@ public class Clothes : MonoBehaviour
             PlayerPrefs.SetInt("Body", 5);
         }
 
+        bodyOrder = PlayerPrefs.GetInt("Body");
     }
 
     /// <summary>
@@ -923,7 +923,6 @@ public class Clothes : MonoBehaviour
             price.text = "0";
         }
 
-        clothOrder = PlayerPrefs.GetInt("Cloth");
         if (PlayerPrefs.GetInt("Habit01") == 2)
         {
             cloth.mainTexture = habit01;
@@ -950,6 +949,7 @@ public class Clothes : MonoBehaviour
             PlayerPrefs.SetInt("Cloth", 4);
         }
 
+        clothOrder = PlayerPrefs.GetInt("Cloth");
     }
 
     /// <summary>
@@ -1043,7 +1043,6 @@ public class Clothes : MonoBehaviour
             price.text = "0";
         }
 
-        hatOrder = PlayerPrefs.GetInt("Hat");
         if (PlayerPrefs.GetInt("Chapeau01") == 2)
         {
             chapeau01.enabled = true;
@@ -1101,6 +1100,7 @@ public class Clothes : MonoBehaviour
             chapeau06.enabled = false;
         }
 
+        hatOrder = PlayerPrefs.GetInt("Hat");
     }
 
 }

@@ -791,9 +791,6 @@ public class DecoAccueil : MonoBehaviour {
 			// categories' Init first and then write the real price after them.
 			price.text = "0";
 		}
-		// This reads the index before the checks below may rewrite the stored key. The field
-		// therefore keeps the value from before this call.
-		furnitureOrder = PlayerPrefs.GetInt ("AccueilFurniture");
 		// The checks run in index order and each match overwrites the stored index. If more than
 		// one item has state 2, the last one checked becomes the saved selection, and the earlier
 		// ones stay enabled as well.
@@ -827,6 +824,7 @@ public class DecoAccueil : MonoBehaviour {
 		} else {
 			masque01.enabled = false;
 		}
+		furnitureOrder = PlayerPrefs.GetInt ("AccueilFurniture");
 	}
 
 	// Tv
@@ -934,7 +932,6 @@ public class DecoAccueil : MonoBehaviour {
 			price = GameObject.Find ("Price").GetComponent<UILabel>();
 			price.text = "0";
 		}
-		tvOrder = PlayerPrefs.GetInt ("AccueilTv");
 		// The last tv item found with state 2 ends up as the saved index, because each later match
 		// overwrites it.
 		if (PlayerPrefs.GetInt ("AccueilTv01") == 2) {
@@ -967,6 +964,7 @@ public class DecoAccueil : MonoBehaviour {
 		} else {
 			cabine01.enabled = false;
 		}
+		tvOrder = PlayerPrefs.GetInt ("AccueilTv");
 	}
 
 	// Wall
@@ -1111,7 +1109,6 @@ public class DecoAccueil : MonoBehaviour {
 			price = GameObject.Find ("Price").GetComponent<UILabel>();
 			price.text = "0";
 		}
-		wallOrder = PlayerPrefs.GetInt ("AccueilWall");
 		// Checked in index order. The last wall with state 2 becomes the stored selection.
 		if (PlayerPrefs.GetInt ("AccueilFond01") == 2) {
 			fond01.enabled = true;
@@ -1161,6 +1158,7 @@ public class DecoAccueil : MonoBehaviour {
 		} else {
 			fond08.enabled = false;
 		}
+		wallOrder = PlayerPrefs.GetInt ("AccueilWall");
 	}
 
 	// Window
@@ -1291,7 +1289,6 @@ public class DecoAccueil : MonoBehaviour {
 			price = GameObject.Find ("Price").GetComponent<UILabel>();
 			price.text = "0";
 		}
-		windowOrder = PlayerPrefs.GetInt ("AccueilWindow");
 		// The last window with state 2 becomes the stored selection, since later matches overwrite
 		// the key.
 		if (PlayerPrefs.GetInt ("AccueilFenetre01") == 2) {
@@ -1336,6 +1333,7 @@ public class DecoAccueil : MonoBehaviour {
 		} else {
 			fenetre07.enabled = false;
 		}
+		windowOrder = PlayerPrefs.GetInt ("AccueilWindow");
 	}
 
 	// Carpet
@@ -1453,7 +1451,6 @@ public class DecoAccueil : MonoBehaviour {
 			price = GameObject.Find ("Price").GetComponent<UILabel>();
 			price.text = "0";
 		}
-		carpetOrder = PlayerPrefs.GetInt ("AccueilCarpet");
 		// The last rug with state 2 becomes the stored selection.
 		if (PlayerPrefs.GetInt ("AccueilTapis01") == 2) {
 			tapis01.enabled = true;
@@ -1491,6 +1488,7 @@ public class DecoAccueil : MonoBehaviour {
 		} else {
 			tapis06.enabled = false;
 		}
+		carpetOrder = PlayerPrefs.GetInt ("AccueilCarpet");
 	}
 
 	// Ground
@@ -1712,7 +1710,6 @@ public class DecoAccueil : MonoBehaviour {
 			price = GameObject.Find ("Price").GetComponent<UILabel>();
 			price.text = "0";
 		}
-		groundOrder = PlayerPrefs.GetInt ("AccueilGround");
 		// The last floor with state 2 becomes the stored selection.
 		if (PlayerPrefs.GetInt ("AccueilSol01") == 2) {
 			sol01.enabled = true;
@@ -1798,6 +1795,7 @@ public class DecoAccueil : MonoBehaviour {
 		} else {
 			sol14.enabled = false;
 		}
+		groundOrder = PlayerPrefs.GetInt ("AccueilGround");
 	}
 
 	// Curtain
@@ -1928,7 +1926,6 @@ public class DecoAccueil : MonoBehaviour {
 			price = GameObject.Find ("Price").GetComponent<UILabel>();
 			price.text = "0";
 		}
-		curtainOrder = PlayerPrefs.GetInt ("AccueilCurtain");
 		// The last curtain with state 2 becomes the stored selection.
 		if (PlayerPrefs.GetInt ("AccueilRideau01") == 2) {
 			rideau01.enabled = true;
@@ -1972,5 +1969,6 @@ public class DecoAccueil : MonoBehaviour {
 		} else {
 			rideau07.enabled = false;
 		}
+		curtainOrder = PlayerPrefs.GetInt ("AccueilCurtain");
 	}
 }

@@ -858,9 +858,6 @@ public class DecoBathroom : MonoBehaviour
 							price = GameObject.Find("Price").GetComponent<UILabel>();
 							price.text = "0";
 				}
-        // This value is read before the loop below rewrites the key. The field therefore keeps the
-        // browsed index, while the key ends up pointing at the shown item.
-        bathOrder = PlayerPrefs.GetInt("BathroomBath");
 				// The checks run from lowest to highest index, so if several items were somehow in
 				// state 2, the last one wins the "BathroomBath" key. Each enabled state-2 item
 				// still stays visible.
@@ -906,6 +903,7 @@ public class DecoBathroom : MonoBehaviour
 							bath04.enabled = false;
 							bathAV04.enabled = false;
 				}
+        bathOrder = PlayerPrefs.GetInt("BathroomBath");
     }
 
 	#endregion
@@ -1046,7 +1044,6 @@ public class DecoBathroom : MonoBehaviour
 				}
         // As with bath, the highest-index toilet in state 2 decides the final "BathroomToilet"
         // value.
-        toiletOrder = PlayerPrefs.GetInt("BathroomToilet");
 				if(PlayerPrefs.GetInt("BathroomToilet01")==2)
 				{
 							toilet01.enabled = true;
@@ -1087,6 +1084,7 @@ public class DecoBathroom : MonoBehaviour
 				{
 							toilet05.enabled = false;
 				}
+        toiletOrder = PlayerPrefs.GetInt("BathroomToilet");
     }
 
 	#endregion
@@ -1276,7 +1274,6 @@ public class DecoBathroom : MonoBehaviour
 							price = GameObject.Find("Price").GetComponent<UILabel>();
 							price.text = "0";
 				}
-        wallOrder = PlayerPrefs.GetInt("BathroomWall");
 				if(PlayerPrefs.GetInt("BathroomFond01")==2)
 				{
 							fond01.enabled = true;
@@ -1341,6 +1338,7 @@ public class DecoBathroom : MonoBehaviour
 				{
 							fond08.enabled = false;
 				}
+        wallOrder = PlayerPrefs.GetInt("BathroomWall");
     }
 
 	#endregion
@@ -1509,7 +1507,6 @@ public class DecoBathroom : MonoBehaviour
 							price = GameObject.Find("Price").GetComponent<UILabel>();
 							price.text = "0";
 				}
-        windowOrder = PlayerPrefs.GetInt("BathroomWindow");
 				if(PlayerPrefs.GetInt("BathroomFenetre01")==2)
 				{
 							fenetre01.enabled = true;
@@ -1566,6 +1563,7 @@ public class DecoBathroom : MonoBehaviour
 				{
 							fenetre07.enabled = false;
 				}
+        windowOrder = PlayerPrefs.GetInt("BathroomWindow");
     }
 
 	#endregion
@@ -1721,7 +1719,6 @@ public class DecoBathroom : MonoBehaviour
 							price = GameObject.Find("Price").GetComponent<UILabel>();
 							price.text = "0";
 				}
-        carpetOrder = PlayerPrefs.GetInt("BathroomCarpet");
 				if(PlayerPrefs.GetInt("BathroomTapis01")==2)
 				{
 							tapis01.enabled = true;
@@ -1770,6 +1767,7 @@ public class DecoBathroom : MonoBehaviour
 				{
 							tapis06.enabled = false;
 				}
+        carpetOrder = PlayerPrefs.GetInt("BathroomCarpet");
     }
 
 	#endregion
@@ -2061,7 +2059,6 @@ public class DecoBathroom : MonoBehaviour
 							price = GameObject.Find("Price").GetComponent<UILabel>();
 							price.text = "0";
 				}
-        groundOrder = PlayerPrefs.GetInt("BathroomGround");
 				if(PlayerPrefs.GetInt("BathroomSol01")==2)
 				{
 							sol01.enabled = true;
@@ -2174,6 +2171,7 @@ public class DecoBathroom : MonoBehaviour
 				{
 							sol14.enabled = false;
 				}
+        groundOrder = PlayerPrefs.GetInt("BathroomGround");
     }
 
 	#endregion
@@ -2328,7 +2326,6 @@ public class DecoBathroom : MonoBehaviour
 							price = GameObject.Find("Price").GetComponent<UILabel>();
 							price.text = "0";
 				}
-        tileOrder = PlayerPrefs.GetInt("BathroomTile");
 				if(PlayerPrefs.GetInt("BathroomCarreaux01")==2)
 				{
 							carreaux01.enabled = true;
@@ -2377,6 +2374,7 @@ public class DecoBathroom : MonoBehaviour
 				{
 							carreaux06.enabled = false;
 				}
+        tileOrder = PlayerPrefs.GetInt("BathroomTile");
     }
 
 	#endregion

@@ -938,7 +938,6 @@ public class DecoKitchen : MonoBehaviour {
         }
 
             //FRIDGE 01
-            fridgeOrder = PlayerPrefs.GetInt("KitchenFridge");
 
         if (PlayerPrefs.GetInt("KitchenFrigo01") == 2)
         {
@@ -1012,6 +1011,7 @@ public class DecoKitchen : MonoBehaviour {
         {
             frigo06.enabled = false;
         }
+        fridgeOrder = PlayerPrefs.GetInt("KitchenFridge");
     }
 
     //HOTTE
@@ -1178,10 +1178,6 @@ public class DecoKitchen : MonoBehaviour {
             price.text = "0";
         }
 
-        // This read happens before the key is rewritten below, so the field holds the old browsing
-        // index.
-        hotteOrder = PlayerPrefs.GetInt("KitchenHotte");
-
         //HOTTE 01
         if (PlayerPrefs.GetInt("KitchenHotte01") == 2)
         {
@@ -1241,6 +1237,7 @@ public class DecoKitchen : MonoBehaviour {
         {
             hotte05.enabled = false;
         }
+        hotteOrder = PlayerPrefs.GetInt("KitchenHotte");
     }
 
     //WALL
@@ -1471,7 +1468,6 @@ public class DecoKitchen : MonoBehaviour {
             price.text = "0";
         }
 
-        wallOrder = PlayerPrefs.GetInt("KitchenWall");
 
         //WALL 01
         if (PlayerPrefs.GetInt("KitchenFond01") == 2)
@@ -1568,6 +1564,7 @@ public class DecoKitchen : MonoBehaviour {
         {
             fond08.enabled = false;
         }
+        wallOrder = PlayerPrefs.GetInt("KitchenWall");
     }
 
     //WINDOW
@@ -1776,7 +1773,6 @@ public class DecoKitchen : MonoBehaviour {
             price.text = "0";
         }
 
-        windowOrder = PlayerPrefs.GetInt("KitchenWindow");
 
         //FENETRE 01
         if (PlayerPrefs.GetInt("KitchenFenetre01") == 2)
@@ -1861,6 +1857,7 @@ public class DecoKitchen : MonoBehaviour {
         {
             fenetre07.enabled = false;
         }
+        windowOrder = PlayerPrefs.GetInt("KitchenWindow");
     }
 
     //TABLE
@@ -2068,7 +2065,6 @@ public class DecoKitchen : MonoBehaviour {
             price.text = "0";
         }
 
-        tableOrder = PlayerPrefs.GetInt("KitchenTable");
 
         //TABLE 01
         if (PlayerPrefs.GetInt("KitchenTable01") == 2)
@@ -2153,6 +2149,7 @@ public class DecoKitchen : MonoBehaviour {
         {
             table07.enabled = false;
         }
+        tableOrder = PlayerPrefs.GetInt("KitchenTable");
     }
 
     //CURTAIN
@@ -2361,7 +2358,6 @@ public class DecoKitchen : MonoBehaviour {
             price.text = "0";
         }
 
-        curtainOrder = PlayerPrefs.GetInt("KitchenCurtain");
 
         //RIDEAU 01
         if (PlayerPrefs.GetInt("KitchenRideau01") == 2)
@@ -2446,5 +2442,6 @@ public class DecoKitchen : MonoBehaviour {
         {
             rideau07.enabled = false;
         }
+        curtainOrder = PlayerPrefs.GetInt("KitchenCurtain");
     }
 }

@@ -830,9 +830,6 @@ public class DecoRoom : MonoBehaviour {
             price.text = "0";
         }
         
-        // Read before the checks below, so bedOrder keeps the value saved before this call, not
-        // the index rewritten below.
-        bedOrder = PlayerPrefs.GetInt("RoomBed");
 
         // The checks run in ascending order, and each equipped bed overwrites "RoomBed". If more
         // than one bed has state 2, the highest-numbered one becomes the index, and all of them
@@ -857,6 +854,7 @@ public class DecoRoom : MonoBehaviour {
         else { bed07.enabled = false; }
         if (PlayerPrefs.GetInt("RoomBed08") == 2) { bed08.enabled = true; PlayerPrefs.SetInt("RoomBed", 7); }
         else { bed08.enabled = false; }
+        bedOrder = PlayerPrefs.GetInt("RoomBed");
     }
 
     // LAMP
@@ -932,7 +930,6 @@ public class DecoRoom : MonoBehaviour {
             price.text = "0";
         }
 
-        lampOrder = PlayerPrefs.GetInt("RoomLight");
 
         // These if/else pairs enable each lamp only when its state is 2. As a result, a lamp
         // previewed by LampShow is hidden again whenever another category's Show method calls
@@ -947,6 +944,7 @@ public class DecoRoom : MonoBehaviour {
         else { lamp04.enabled = false; }
         if (PlayerPrefs.GetInt("RoomLight05") == 2) { lamp05.enabled = true; PlayerPrefs.SetInt("RoomLight", 4); }
         else { lamp05.enabled = false; }
+        lampOrder = PlayerPrefs.GetInt("RoomLight");
     }
 
     // WALL
@@ -1046,7 +1044,6 @@ public class DecoRoom : MonoBehaviour {
             price.text = "0";
         }
 
-        wallOrder = PlayerPrefs.GetInt("RoomWall");
 
         if (PlayerPrefs.GetInt("RoomFond01") == 2) { fond01.enabled = true; PlayerPrefs.SetInt("RoomWall", 0); }
         else { fond01.enabled = false; }
@@ -1064,6 +1061,7 @@ public class DecoRoom : MonoBehaviour {
         else { fond07.enabled = false; }
         if (PlayerPrefs.GetInt("RoomFond08") == 2) { fond08.enabled = true; PlayerPrefs.SetInt("RoomWall", 7); }
         else { fond08.enabled = false; }
+        wallOrder = PlayerPrefs.GetInt("RoomWall");
     }
 
     // WINDOW
@@ -1156,7 +1154,6 @@ public class DecoRoom : MonoBehaviour {
             price.text = "0";
         }
 
-        windowOrder = PlayerPrefs.GetInt("RoomWindow");
 
         if (PlayerPrefs.GetInt("RoomFenetre01") == 2) { fenetre01.enabled = true; PlayerPrefs.SetInt("RoomWindow", 0); }
         else { fenetre01.enabled = false; }
@@ -1172,6 +1169,7 @@ public class DecoRoom : MonoBehaviour {
         else { fenetre06.enabled = false; }
         if (PlayerPrefs.GetInt("RoomFenetre07") == 2) { fenetre07.enabled = true; PlayerPrefs.SetInt("RoomWindow", 6); }
         else { fenetre07.enabled = false; }
+        windowOrder = PlayerPrefs.GetInt("RoomWindow");
     }
 
     // CARPET
@@ -1255,7 +1253,6 @@ public class DecoRoom : MonoBehaviour {
             price.text = "0";
         }
 
-        carpetOrder = PlayerPrefs.GetInt("RoomCarpet");
 
         if (PlayerPrefs.GetInt("RoomTapis01") == 2) { tapis01.enabled = true; PlayerPrefs.SetInt("RoomCarpet", 0); }
         else { tapis01.enabled = false; }
@@ -1269,6 +1266,7 @@ public class DecoRoom : MonoBehaviour {
         else { tapis05.enabled = false; }
         if (PlayerPrefs.GetInt("RoomTapis06") == 2) { tapis06.enabled = true; PlayerPrefs.SetInt("RoomCarpet", 5); }
         else { tapis06.enabled = false; }
+        carpetOrder = PlayerPrefs.GetInt("RoomCarpet");
     }
 
     // GROUND
@@ -1417,7 +1415,6 @@ public class DecoRoom : MonoBehaviour {
             price.text = "0";
         }
 
-        groundOrder = PlayerPrefs.GetInt("RoomGround");
 
         if (PlayerPrefs.GetInt("RoomSol01") == 2) { sol01.enabled = true; PlayerPrefs.SetInt("RoomGround", 0); }
         else { sol01.enabled = false; }
@@ -1447,6 +1444,7 @@ public class DecoRoom : MonoBehaviour {
         else { sol13.enabled = false; }
         if (PlayerPrefs.GetInt("RoomSol14") == 2) { sol14.enabled = true; PlayerPrefs.SetInt("RoomGround", 13); }
         else { sol14.enabled = false; }
+        groundOrder = PlayerPrefs.GetInt("RoomGround");
     }
 
     // CURTAIN
@@ -1539,7 +1537,6 @@ public class DecoRoom : MonoBehaviour {
             price.text = "0";
         }
 
-        curtainOrder = PlayerPrefs.GetInt("RoomCurtain");
 
         if (PlayerPrefs.GetInt("RoomRideau01") == 2) { rideau01.enabled = true; PlayerPrefs.SetInt("RoomCurtain", 0); }
         else { rideau01.enabled = false; }
@@ -1555,5 +1552,6 @@ public class DecoRoom : MonoBehaviour {
         else { rideau06.enabled = false; }
         if (PlayerPrefs.GetInt("RoomRideau07") == 2) { rideau07.enabled = true; PlayerPrefs.SetInt("RoomCurtain", 6); }
         else { rideau07.enabled = false; }
+        curtainOrder = PlayerPrefs.GetInt("RoomCurtain");
     }
 }

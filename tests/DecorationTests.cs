@@ -50,9 +50,11 @@ public class DecorationTests : Host
     static Sprite Button { get { return Find<UI2DSprite>("Sprite - Valid").sprite2D; } }
     static int Key(string key) { return PlayerPrefs.GetInt(key); }
 
-    /// <summary>Browse to an unbought item, see its price, buy it; then a short purse changes nothing.</summary>
-    static void BuyThenRunShort(Action browse, Action show, Action unlock, string sprite, int price, string key, string previous, string other, string element)
+    /// <summary>Browse another slot to an unbought item, then browse to an unbought item, see its price, buy it
+    /// (the other slot's browsed item stays unbought); then a short purse changes nothing.</summary>
+    static void BuyThenRunShort(Action browseOther, string otherBrowsed, Action browse, Action show, Action unlock, string sprite, int price, string key, string previous, string other, string element)
     {
+        browseOther();
         browse();
         show();
         Assert.True(Find<UISprite>(sprite).enabled);
@@ -64,6 +66,7 @@ public class DecorationTests : Host
         Assert.Equal(2, Key(key));
         Assert.Equal(1, Key(previous));
         Assert.Equal(2, Key(other));
+        Assert.Equal(0, Key(otherBrowsed));
         Assert.Same(valid, Button);
         Assert.Equal("0", Price);
 
@@ -90,7 +93,7 @@ public class DecorationTests : Host
         });
         Assert.True(Find<UISprite>("Fond 07").enabled);
         Assert.False(Find<UISprite>("Fond 01").enabled);
-        BuyThenRunShort(shop.Furniture, shop.FurnitureShow, shop.Unlock, "Cactus 01", 200, "AccueilCactus01", "AccueilFleur01", "AccueilTv01", "furniture");
+        BuyThenRunShort(() => { shop.Tv(); shop.TvShow(); }, "AccueilJeux01", shop.Furniture, shop.FurnitureShow, shop.Unlock, "Cactus 01", 200, "AccueilCactus01", "AccueilFleur01", "AccueilTv01", "furniture");
     }
 
     [Fact]
@@ -104,7 +107,7 @@ public class DecorationTests : Host
             ["tile"] = Numbered("Carreaux", 6),
         });
         Assert.True(Find<UISprite>("Carreaux 02").enabled);
-        BuyThenRunShort(shop.Bath, shop.BathShow, shop.Unlock, "Bath 02", 200, "BathroomBath02", "BathroomBath01", "BathroomToilet01", "bath");
+        BuyThenRunShort(() => { shop.Toilet(); shop.ToiletShow(); }, "BathroomToilet02", shop.Bath, shop.BathShow, shop.Unlock, "Bath 02", 200, "BathroomBath02", "BathroomBath01", "BathroomToilet01", "bath");
     }
 
     static readonly Dictionary<string, string[]> kitchen = new Dictionary<string, string[]>
@@ -119,7 +122,7 @@ public class DecorationTests : Host
     {
         DecoKitchen shop = Open<DecoKitchen>("DecoKitchen", l => l.DecoKitchen(), kitchen);
         Assert.True(Find<UISprite>("Table 07").enabled);
-        BuyThenRunShort(shop.Fridge, shop.FridgeShow, shop.Unlock, "Fridge 02", 200, "KitchenFrigo02", "KitchenFrigo01", "KitchenTable07", "fridge");
+        BuyThenRunShort(() => { shop.Hotte(); shop.HotteShow(); }, "KitchenHotte05", shop.Fridge, shop.FridgeShow, shop.Unlock, "Fridge 02", 200, "KitchenFrigo02", "KitchenFrigo01", "KitchenTable07", "fridge");
     }
 
     [Fact]
@@ -132,7 +135,7 @@ public class DecorationTests : Host
             ["curtain"] = Numbered("Rideau", 6, "Rideau Vide"),
         });
         Assert.True(Find<UISprite>("Bed 06").enabled);
-        BuyThenRunShort(shop.Bed, shop.BedShow, shop.Unlock, "Bed 07", 2500, "RoomBed07", "RoomBed06", "RoomLight05", "bed");
+        BuyThenRunShort(() => { shop.Lamp(); shop.LampShow(); }, "RoomLight01", shop.Bed, shop.BedShow, shop.Unlock, "Bed 07", 2500, "RoomBed07", "RoomBed06", "RoomLight05", "bed");
     }
 
     [Fact]

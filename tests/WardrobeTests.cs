@@ -42,6 +42,8 @@ public class WardrobeTests : Host
         Assert.True(shop.chapeau01.enabled);
         Assert.False(shop.chapeau02.enabled);
 
+        shop.Eyes();
+        shop.EyesShow();
         shop.Head();
         shop.HeadShow();
         Assert.Equal("head02", shop.head.mainTexture.name);
@@ -53,6 +55,7 @@ public class WardrobeTests : Host
         Assert.Equal(1, PlayerPrefs.GetInt("Head01"));
         Assert.Equal(2, PlayerPrefs.GetInt("Corps03"));
         Assert.Equal(2, PlayerPrefs.GetInt("Yeux01"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Yeux02"));
         Assert.Same(shop.valid, Find<UI2DSprite>("Sprite - Valid").sprite2D);
 
         shop.Hat();
