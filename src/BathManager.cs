@@ -18,11 +18,12 @@ public class BathManager : MonoBehaviour
 	void Start ()
     {
         modifiers = GameObject.Find("Instance").GetComponent<BesoinsModifier>();
-        // Entering with toilet below 0.8 forces the toilet step first, which blocks Bath until the
-        // bar reaches exactly 1.
+        // Entering with toilet below 0.8 forces the toilet step first, with the toilet refill on,
+        // which blocks Bath until the bar reaches exactly 1.
         if (PlayerPrefs.GetFloat("BarToilet") < 0.8)
         {
             toilet = 1;
+            modifiers.toiletPlus = 1;
         }
         fx = GameObject.Find("CFXM3_FireRain");
         // The effect is parked far off-screen at x -2820 and brought in to x -282 only during a

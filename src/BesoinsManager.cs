@@ -48,6 +48,7 @@ public class BesoinsManager : MonoBehaviour {
             }               
         }
         // Each bar is updated once per second, starting one second after Start.
+        CancelInvoke();
         InvokeRepeating("BarJoy", 1f, 1f);
         InvokeRepeating("BarHunger", 1f, 1f);
         InvokeRepeating("BarToilet", 1f, 1f);

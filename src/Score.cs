@@ -9,7 +9,7 @@ public class Score : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-
+        score = 0;
     }
 
     // Update is called once per frame

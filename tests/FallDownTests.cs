@@ -10,7 +10,6 @@ public class FallDownTests : Host
 
     public FallDownTests()
     {
-        Score.score = 0;
         scenes["FallDown"] = () =>
         {
             BuildGameLoader();
@@ -102,6 +101,9 @@ public class FallDownTests : Host
         Assert.Equal("1", Find<UILabel>("Label - Score").text);
         Assert.Equal("1", Find<UILabel>("Label - Best Score").text);
         Assert.Equal(Vector3.zero, GameObject.Find("Game Over").transform.localPosition);
+        Find<LoaderInGame>("Loader").GameFallDown();
+        Engine.Frame(Frame);
+        Assert.Equal(0, Score.score);
     }
 
     [Fact]

@@ -103,5 +103,8 @@ public class NeedsTests : Host
         Assert.Equal(7200f, PlayerPrefs.GetFloat("TimeDiff"), 0);
         Assert.Equal(0.2f, Bar("Toilet"), 3);
         Assert.Equal(1, PlayerPrefs.GetInt("Launched"));
+        PlayerPrefs.SetFloat("BarJoy", 0.5f);
+        Engine.Run(60);
+        Assert.Equal(0.5f - 60f / 3600, Bar("Joy"), 3);
     }
 }

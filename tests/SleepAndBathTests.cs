@@ -106,6 +106,18 @@ public class SleepAndBathTests : Host
     }
 
     [Fact]
+    public void ThePlayRoomsBathDoorEndsTheToiletStep()
+    {
+        PlayRoom();
+        SetBars(0.5f, 0.5f, 0.6f, 0.9f);
+        Find<LoaderInGame>("Loader").Bath();
+        Engine.Frame(Frame);
+        Engine.Run(20);
+        Assert.InRange(Bar("Toilet"), 0.99f, 1f);
+        Assert.Equal(0, Find<BathManager>("Loader").toilet);
+    }
+
+    [Fact]
     public void TheBathWaitsForTheToilet()
     {
         GoTo("Bathroom");

@@ -47,6 +47,7 @@ namespace UnityEngine
 
         public void Invoke(string methodName, float time) { Engine.invokes.Add(new Engine.Pending(this, methodName, Time.time + time, -1)); }
         public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.invokes.Add(new Engine.Pending(this, methodName, Time.time + time, repeatRate)); }
+        public void CancelInvoke() { Engine.invokes.RemoveAll(p => p.owner == this && p.coroutine == null); }
         public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(p => p.owner == this && p.method == methodName); }
 
         public void StartCoroutine(string methodName) { Call(methodName, null); }
