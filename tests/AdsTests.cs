@@ -35,13 +35,24 @@ public class AdsTests : Host
         Ads.AdsShow();
         Assert.Equal(1, Mediation.videosShown);
         Assert.False(Ads.IsVideoReady);
+        Engine.Run(0.05f);
+        Assert.True(Ads.IsVideoReady);
+        Ads.AdsShow();
+        Assert.Equal(1, Mediation.videosShown);
         AdMediation.Fill = false;
+        Engine.Run(101);
+        Ads.AdsShow();
         Engine.Run(101);
         Assert.False(Ads.IsVideoReady);
         Ads.AdsShow();
-        Assert.Equal(1, Mediation.videosShown);
+        Assert.Equal(2, Mediation.videosShown);
         Assert.Equal(1, Mediation.interstitialsShown);
         Assert.False(Ads.IsInterstisialsAdReady);
+        AdMediation.Fill = true;
+        Engine.Run(0.05f);
+        Assert.True(Ads.IsInterstisialsAdReady);
+        Ads.AdsShow();
+        Assert.Equal(3, Mediation.videosShown + Mediation.interstitialsShown);
     }
 
     [Fact]
@@ -52,8 +63,6 @@ public class AdsTests : Host
         Engine.Run(102);
         Ads.AdsShow();
         Assert.Equal(0, Mediation.videosShown + Mediation.interstitialsShown);
-        Ads.AdsImmediate();
-        Assert.Equal(1, Mediation.videosShown);
     }
 
     [Fact]

@@ -170,12 +170,4 @@ public class DecorationTests : Host
         Assert.Equal(2, Key("KitchenFrigo01"));
         Assert.Equal(1, Key("KitchenFrigo02"));
     }
-
-    [Fact]
-    public void TheFirstLaunchSeedsTheBathroomCarpetIndex()
-    {
-        PlayerPrefs.SetInt("BathroomCarpet", 4);
-        Load("Oeuf");
-        Assert.Equal(0, Key("BathroomCarpet"));
-    }
 }

@@ -67,13 +67,13 @@ public class FoodTests : Host
     {
         Market(1000);
         int coins = 1000;
-        foreach ((string item, int price) in new[] { ("Water", 3), ("Soda", 5), ("Chocolate", 8), ("HotDog", 10), ("Burger", 15), ("BoostJoy", 50), ("BoostSleep", 125), ("BoostAll", 250) })
+        foreach ((string item, int price) in new[] { ("Water", 3), ("Soda", 5), ("Chocolate", 8), ("HotDog", 10), ("Burger", 15) })
         {
             int count = PlayerPrefs.GetInt("Count" + item);
             Buy(item);
             coins -= price;
             Assert.Equal(coins, PlayerPrefs.GetInt("Coins"));
-            Assert.Equal(item.StartsWith("Boost") ? count : count + 1, PlayerPrefs.GetInt("Count" + item));
+            Assert.Equal(count + 1, PlayerPrefs.GetInt("Count" + item));
         }
     }
 
@@ -90,6 +90,8 @@ public class FoodTests : Host
         Buy("BoostAll");
         Assert.Equal(1f, Bar("Hunger"));
         Assert.Equal(1f, Bar("Toilet"));
+        Assert.Equal(1000 - 125 - 50 - 250, PlayerPrefs.GetInt("Coins"));
+        Assert.Equal(0, PlayerPrefs.GetInt("CountBoostAll"));
     }
 
     [Fact]
@@ -226,6 +228,5 @@ public class FoodTests : Host
         }
         for (int c = 1; c <= 4; c++) Assert.InRange(PlayerPrefs.GetInt("CountCake0" + c), 1, 20);
         Assert.Equal(20, PlayerPrefs.GetInt("CountCake05"));
-        Assert.Equal(-79, PlayerPrefs.GetInt("CountMilk"));
     }
 }

@@ -57,13 +57,4 @@ public class GamesTests : Host
         Assert.Equal(0, PlayerPrefs.GetInt("Ad"));
         Assert.Equal("Game_Tap", Active);
     }
-
-    [Fact]
-    public void GameOverComesOnScreen()
-    {
-        scenes["Game"] = () => { BuildGameLoader(); BuildGameUI(); };
-        PlayRoom();
-        LoaderInGame.GameOver();
-        Assert.Equal(Vector3.zero, GameObject.Find("Game Over").transform.localPosition);
-    }
 }

@@ -7,6 +7,7 @@ public class LaunchTests : Host
     [Fact]
     public void FirstLaunchSeedsTheSaveAndStays()
     {
+        PlayerPrefs.SetInt("BathroomCarpet", 4);
         Load("Oeuf");
         Assert.Equal(100, PlayerPrefs.GetInt("Coins"));
         Assert.Equal("Arthur", PlayerPrefs.GetString("Name"));
@@ -15,6 +16,7 @@ public class LaunchTests : Host
         Assert.Equal(0.95f, Bar("Sleep"), 4);
         Assert.Equal(0f, Bar("Hunger"));
         Assert.Equal(2, PlayerPrefs.GetInt("Yeux01"));
+        Assert.Equal(0, PlayerPrefs.GetInt("BathroomCarpet"));
         Engine.Run(1);
         Assert.Equal("Oeuf", Active);
     }
@@ -39,14 +41,19 @@ public class LaunchTests : Host
         scenes["PopUpStats"] = () => loaded = "PopUpStats";
         Load("Oeuf");
         AnimationEgg egg = Find<AnimationEgg>("Oeuf");
+        egg.egg = new AudioClip();
+        egg.bonus = new AudioClip();
         Animator anim = Find<Animator>("Oeuf");
+        AudioSource sound = Find<AudioSource>("Oeuf");
         egg.OpenHead();
         Assert.Equal(0.1f, anim.GetFloat("OpenHead"));
-        Assert.True(Find<AudioSource>("Oeuf").isPlaying);
+        Assert.True(sound.isPlaying);
+        Assert.Same(egg.egg, sound.clip);
         Engine.Run(1);
         egg.OpenHead();
         Assert.Equal(0.1f, anim.GetFloat("OpenAll"));
         Assert.Equal(0f, anim.GetFloat("OpenHead"));
+        Assert.Same(egg.bonus, sound.clip);
         Engine.Run(2.9f);
         Assert.Equal(0, PlayerPrefs.GetInt("FirstLaunch"));
         Engine.Run(0.2f);

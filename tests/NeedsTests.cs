@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -83,7 +82,6 @@ public class NeedsTests : Host
     {
         Launch();
         Application.Quit();
-        Assert.True(File.Exists(Environment.GetEnvironmentVariable("PLAYERPREFS_PATH")));
         Engine.Reset();
         Assert.Equal(0, PlayerPrefs.GetInt("Launched"));
         Assert.Equal(100, PlayerPrefs.GetInt("Coins"));

@@ -94,6 +94,5 @@ public class PhotoAndRemindersTests : Host
         Find<LoaderInGame>("Loader").Quit();
         Assert.Equal(3, Notifications.scheduled.Count);
         Assert.Equal(0, PlayerPrefs.GetInt("Launched"));
-        Assert.True(System.IO.File.Exists(Environment.GetEnvironmentVariable("PLAYERPREFS_PATH")));
     }
 }

@@ -5,7 +5,7 @@ public class ReactionsTests : Host
 {
     Animator anim;
 
-    void Home(string scene = "Accueil", System.Action before = null)
+    void WithPet(string scene)
     {
         System.Action build = scenes[scene];
         scenes[scene] = () =>
@@ -17,6 +17,11 @@ public class ReactionsTests : Host
             arthur.AddComponent<SoundEffect>();
             arthur.AddComponent<AnimationManager>();
         };
+    }
+
+    void Home(string scene = "Accueil", System.Action before = null)
+    {
+        WithPet(scene);
         Launch();
         before?.Invoke();
         if (scene == "Bathroom") { Find<Loader>("Loader").Bathroom(); Engine.Frame(Frame); }
@@ -56,11 +61,13 @@ public class ReactionsTests : Host
     public void ANeedGatedButtonShowsWhatThePetLacks()
     {
         Home();
+        WithPet("Game");
         foreach ((float toilet, float sleep, float hunger, string shown) in new[] { (0.2f, 0.9f, 0.9f, "NoToilet"), (0.9f, 0.2f, 0.9f, "NoSleep"), (0.9f, 0.9f, 0.2f, "NoFood") })
         {
             SetBars(0.5f, hunger, toilet, sleep);
-            Loader.gameButton = 1;
+            Find<Loader>("Loader").Game();
             Engine.Frame(Frame);
+            anim = Find<Animator>("Arthur");
             Assert.Equal(0.1f, anim.GetFloat(shown));
             Assert.Equal(0, Loader.gameButton);
             Engine.Frame(Frame);
@@ -95,7 +102,8 @@ public class ReactionsTests : Host
         BathManager bath = Find<BathManager>("Loader");
         Engine.Frame(Frame);
         Assert.Equal(0.1f, anim.GetFloat("Toilet"));
-        bath.toilet = 0;
+        PlayerPrefs.SetFloat("BarToilet", 1f);
+        Engine.Frame(Frame);
         bath.Bath();
         Engine.Frame(Frame);
         Assert.Equal(0f, anim.GetFloat("Toilet"));

@@ -41,7 +41,7 @@ public class RoomsTests : Host
     }
 
     [Fact]
-    public void ThePlayRoomButtonsGoHomeAndKeepTheFlags()
+    public void ThePlayRoomButtonsLeadToEachRoomAndRestoreTime()
     {
         PlayRoom();
         LoaderInGame loader = Find<LoaderInGame>("Loader");

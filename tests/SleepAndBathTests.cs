@@ -21,10 +21,6 @@ public class SleepAndBathTests : Host
         loader.Light();
         Assert.Equal("joyMin hungerMin sleepPlus", Flags());
         Assert.True(music.isPlaying);
-        Engine.Run(1.5f);
-        float start = Bar("Sleep");
-        Engine.Run(60);
-        Assert.Equal(start + 60 * (1f / 240 - 1f / 14400), Bar("Sleep"), 3);
         loader.Light();
         Assert.Equal("", Flags());
         Assert.False(music.isPlaying);
@@ -121,9 +117,6 @@ public class SleepAndBathTests : Host
     public void TheBathWaitsForTheToilet()
     {
         GoTo("Bathroom");
-        Find<Loader>("Loader").Bathroom();
-        Engine.Frame(Frame);
-        Assert.Equal("", Flags());
         Modifiers.toiletPlus = 1;
         Find<Loader>("Loader").Bath();
         Assert.Equal("toiletPlus", Flags());

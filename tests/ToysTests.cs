@@ -19,6 +19,7 @@ public class ToysTests : Host
         ball.transform.position = new Vector3(0.2f, -0.2f, 0);
         Engine.Frame(Frame);
         Input.mousePosition = new Vector3(300, 900, 0);
+        body.velocity = new Vector2(0, -1);
         trigger.Ball();
         Assert.True(body.velocity.y > 0);
     }

@@ -15,7 +15,6 @@ namespace UnityEngine
             internal string method;
             internal float due, rate;
             internal Coroutine coroutine;
-            internal int nextFrame;
             internal Pending(MonoBehaviour owner, string method, float due, float rate) { this.owner = owner; this.method = method; this.due = due; this.rate = rate; }
         }
 
@@ -24,12 +23,10 @@ namespace UnityEngine
         internal static readonly List<Coroutine> endOfFrame = new List<Coroutine>();
         internal static readonly Dictionary<Object, float> destroys = new Dictionary<Object, float>();
         internal static readonly List<Action> nextFrame = new List<Action>();
-        internal static int frameCount;
 
         /// <summary>Runs one frame of the given length in seconds of real time.</summary>
         public static void Frame(float seconds)
         {
-            frameCount++;
             Action[] later = nextFrame.ToArray();
             nextFrame.Clear();
             foreach (Action a in later) a();
@@ -66,7 +63,6 @@ namespace UnityEngine
         public static void Reset()
         {
             objects.Clear(); invokes.Clear(); endOfFrame.Clear(); destroys.Clear(); nextFrame.Clear();
-            frameCount = 0;
             Time.time = Time.deltaTime = 0; Time.timeScale = 1;
             SceneManager.Reset();
             PlayerPrefs.Reset();
@@ -111,7 +107,7 @@ namespace UnityEngine
         static void RunDue()
         {
             Pending p;
-            while ((p = invokes.Where(i => i.due <= Time.time && i.nextFrame <= frameCount).OrderBy(i => i.due).FirstOrDefault()) != null)
+            while ((p = invokes.Where(i => i.due <= Time.time).OrderBy(i => i.due).FirstOrDefault()) != null)
             {
                 invokes.Remove(p);
                 if (p.owner.destroyed || p.owner.gameObject.destroyed) continue;
@@ -119,7 +115,6 @@ namespace UnityEngine
                 if (p.rate >= 0)
                 {
                     p.due += p.rate;
-                    if (p.rate == 0) p.nextFrame = frameCount + 1;
                     invokes.Add(p);
                 }
                 if (p.owner.Live) p.owner.Call(p.method, null);

@@ -72,7 +72,6 @@ namespace UnityEngine
             object y = routine.Current;
             if (y is WaitForSeconds w) Engine.invokes.Add(new Engine.Pending(owner, null, Time.time + w.seconds, -1) { coroutine = this });
             else if (y is WaitForEndOfFrame) Engine.endOfFrame.Add(this);
-            else Engine.invokes.Add(new Engine.Pending(owner, null, Time.time, -1) { coroutine = this, nextFrame = Engine.frameCount + 1 });
         }
     }
 
