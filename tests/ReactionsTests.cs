@@ -104,13 +104,11 @@ public class ReactionsTests : Host
         Assert.Equal(0.1f, anim.GetFloat("Toilet"));
         PlayerPrefs.SetFloat("BarToilet", 1f);
         Engine.Frame(Frame);
+        Assert.Equal(0f, anim.GetFloat("Toilet"));
+        Assert.Equal(0.1f, anim.GetFloat("ToiletExit"));
         bath.Bath();
         Engine.Frame(Frame);
-        Assert.Equal(0f, anim.GetFloat("Toilet"));
         Assert.Equal(0.1f, anim.GetFloat("BathExit"));
-        PlayerPrefs.SetFloat("BarToilet", 1f);
-        Engine.Frame(Frame);
-        Assert.Equal(0.1f, anim.GetFloat("ToiletExit"));
     }
 
     [Fact]

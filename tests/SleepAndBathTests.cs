@@ -107,7 +107,6 @@ public class SleepAndBathTests : Host
         PlayRoom();
         SetBars(0.5f, 0.5f, 0.6f, 0.9f);
         Find<LoaderInGame>("Loader").Bath();
-        Engine.Frame(Frame);
         Engine.Run(20);
         Assert.InRange(Bar("Toilet"), 0.99f, 1f);
         Assert.Equal(0, Find<BathManager>("Loader").toilet);
