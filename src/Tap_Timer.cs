@@ -56,15 +56,14 @@ public class Tap_Timer : MonoBehaviour {
 		   && pipes[randomPipe].transform.FindChild("button - pipe 4").GetComponent<Animation>().isPlaying == false){
 
 		// Each spawn shortens the interval by speed, down to a floor of 0.4; the next spawn comes
-		// after time - speed.
+		// after time.
 		time = Mathf.Clamp(time - speed, 0.4f, 10);
-			Invoke ("Pipes", time - speed);
+			Invoke ("Pipes", time);
 			pipes[randomPipe].Play();
 			pipes[randomPipe].transform.FindChild("button - pipe "+randomItem).GetComponent<Animation>().Play();
 		} else {
-			// A busy pipe makes it pick again right away; if all nine stay busy this recursion
-			// never ends.
-			this.Pipes();
+			// A busy pipe makes it pick again on the next frame, until a pipe is free.
+			Invoke ("Pipes", 0f);
 		}
 		}
 	}

@@ -78,6 +78,18 @@ public class TapTests : Host
     }
 
     [Fact]
+    public void ABusyBoardWaitsForAFreePipe()
+    {
+        Play();
+        Engine.Run(1.9f);
+        foreach (Animation pipe in timer.pipes) pipe.transform.FindChild("button - pipe 1").GetComponent<Animation>().Play();
+        Engine.Run(0.2f);
+        Assert.Equal(9, Popped().Length);
+        Engine.Run(0.85f);
+        Assert.Single(Popped());
+    }
+
+    [Fact]
     public void ThePaceQuickensToAFloor()
     {
         Play();

@@ -15,6 +15,7 @@ namespace UnityEngine
             internal string method;
             internal float due, rate;
             internal Coroutine coroutine;
+            internal bool nextFrame;
             internal Pending(MonoBehaviour owner, string method, float due, float rate) { this.owner = owner; this.method = method; this.due = due; this.rate = rate; }
         }
 
@@ -23,6 +24,7 @@ namespace UnityEngine
         internal static readonly List<Coroutine> endOfFrame = new List<Coroutine>();
         internal static readonly Dictionary<Object, float> destroys = new Dictionary<Object, float>();
         internal static readonly List<Action> nextFrame = new List<Action>();
+        internal static bool runningDue;
 
         /// <summary>Runs one frame of the given length in seconds of real time.</summary>
         public static void Frame(float seconds)
@@ -107,7 +109,8 @@ namespace UnityEngine
         static void RunDue()
         {
             Pending p;
-            while ((p = invokes.Where(i => i.due <= Time.time).OrderBy(i => i.due).FirstOrDefault()) != null)
+            runningDue = true;
+            while ((p = invokes.Where(i => i.due <= Time.time && !i.nextFrame).OrderBy(i => i.due).FirstOrDefault()) != null)
             {
                 invokes.Remove(p);
                 if (p.owner.destroyed || p.owner.gameObject.destroyed) continue;
@@ -119,6 +122,8 @@ namespace UnityEngine
                 }
                 if (p.owner.Live) p.owner.Call(p.method, null);
             }
+            runningDue = false;
+            foreach (Pending i in invokes) i.nextFrame = false;
         }
 
         internal static void ScheduleDestroy(Object obj, float t)

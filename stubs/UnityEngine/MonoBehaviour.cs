@@ -45,7 +45,8 @@ namespace UnityEngine
             return copy;
         }
 
-        public void Invoke(string methodName, float time) { Engine.invokes.Add(new Engine.Pending(this, methodName, Time.time + time, -1)); }
+        /// <summary>A zero delay asked for by an invoked method runs at the next frame's invokes.</summary>
+        public void Invoke(string methodName, float time) { Engine.invokes.Add(new Engine.Pending(this, methodName, Time.time + time, -1) { nextFrame = Engine.runningDue && time <= 0 }); }
         public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.invokes.Add(new Engine.Pending(this, methodName, Time.time + time, repeatRate)); }
         public void CancelInvoke() { Engine.invokes.RemoveAll(p => p.owner == this && p.coroutine == null); }
         public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(p => p.owner == this && p.method == methodName); }
