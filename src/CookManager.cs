@@ -219,13 +219,20 @@ public class CookManager : MonoBehaviour
         {
             eggsCnt.GetComponent<Collider>().enabled = true;
         }
-        // The COOK button's children are shown only once all six containers hold something; they
-        // are never hidden here again.
+        // The COOK button's children are shown only while all six containers hold something, and
+        // hidden again once one is empty (a wrong item sent back leaves at the end of the frame).
         if (eggsCnt.transform.childCount > 0 && oilCnt.transform.childCount > 0 && milkCnt.transform.childCount > 0 && butterCnt.transform.childCount > 0 && sugarCnt.transform.childCount > 0 && floorCnt.transform.childCount > 0)
         {
             foreach (Transform child in button.transform)
             {
                 child.gameObject.SetActive(true);
+            }
+        }
+        else
+        {
+            foreach (Transform child in button.transform)
+            {
+                child.gameObject.SetActive(false);
             }
         }
 

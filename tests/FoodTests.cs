@@ -203,15 +203,22 @@ public class FoodTests : Host
     [Fact]
     public void AWrongIngredientGoesBackToTheGrid()
     {
-        CookScene();
-        GameObject milk = Drop(GameObject.Find("Milk(Clone)"), "Container - Sugar");
+        Launch();
+        PlayerPrefs.SetInt("CountMilk", 2);
+        Find<Loader>("Loader").Cook();
+        Engine.Frame(Frame);
+        foreach (string i in ingredients.Where(i => i != "Sugar")) Drop(FromGrid(i), "Container - " + i);
+        GameObject milk = Drop(FromGrid("Milk"), "Container - Sugar");
         Engine.Frame(Frame);
         Assert.False(milk);
         Assert.Equal(0, GameObject.Find("Container - Sugar").transform.childCount);
         Assert.Contains("Milk(Clone)", Grid());
         Engine.Frame(Frame);
         Assert.True(Find<Collider>("Container - Sugar").enabled);
+        Assert.False(GameObject.Find("Cook it"));
     }
+
+    static GameObject FromGrid(string item) { return GameObject.Find("Grid").transform.Cast<Transform>().First(t => t.name == item + "(Clone)").gameObject; }
 
     [Fact]
     public void EveryCakeCanBeCookedAndCountsStopAtTwenty()
