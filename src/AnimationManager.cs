@@ -215,9 +215,9 @@ public class AnimationManager : MonoBehaviour {
     }
     public void JoyHead()
     {
-        // The first branch catches any case where some bar is high, so JoyHead is reached only
-        // when all three bars sit low.
-        if (SceneManager.GetActiveScene().name == "Kitchen" && (PlayerPrefs.GetFloat("BarHunger") > 0.9f || PlayerPrefs.GetFloat("BarToilet") > 0.3f || PlayerPrefs.GetFloat("BarSleep") > 0.3f))
+        // A full pet, or one that needs the toilet or sleep, shows "FoodFull"; otherwise the head
+        // tap gives JoyHead and the joy bonus.
+        if (SceneManager.GetActiveScene().name == "Kitchen" && (PlayerPrefs.GetFloat("BarHunger") > 0.9f || PlayerPrefs.GetFloat("BarToilet") < 0.3f || PlayerPrefs.GetFloat("BarSleep") < 0.3f))
         {
             anim.SetFloat("FoodFull", 0.1f);
         }

@@ -17,6 +17,7 @@ public class SoundEffect : MonoBehaviour
     /// </summary>
     Animator anim; // Variable pour les animations (Arthur) 
     AudioSource son; // Variable pour le composant qui gère les sons
+    int lastState; // The state of the previous frame, so each state starts its sound once
     // Variables pour les types de sons de notre projet
     public AudioClip idle, feet, tete, ko, joy, body, wings, noToilet, noSleep, needFood, needToilet, needSleep, sleep, bath, toilet, foodFull, toiletExit, rot, eat;
 
@@ -82,10 +83,10 @@ public class SoundEffect : MonoBehaviour
             // normalizedTime is the fraction of the state already played. For example, 0.1 of a 2
             // s state is its first 0.2 s. The integer part counts loops, so on a looping state the
             // window only opens during the first cycle.
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.1f)
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.1f && currentState != lastState)
             {
-                // Play runs on every frame inside the window and restarts the clip each time, so
-                // the sound is heard from the last frame before the threshold.
+                // Play runs once, in the first frame of the state, so the clip is not restarted
+                // while the state lasts.
                 son.clip = ko;
                 son.Play();
                 // loop is set after Play and still applies to the clip that is already playing.
@@ -115,7 +116,7 @@ public class SoundEffect : MonoBehaviour
         // Tete
         if (currentState == teteAnim || currentState ==  teteAnim0)
         {
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f)
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f && currentState != lastState)
             {
                 son.clip = tete;
                 son.Play();
@@ -126,8 +127,8 @@ public class SoundEffect : MonoBehaviour
         if (currentState == feetAnim || currentState == feetAnim0)
         {
             // Feet and Joy use 0.2. The threshold only sets how far into the state the clip can
-            // still be restarted.
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.2f)
+            // still be started.
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.2f && currentState != lastState)
             {
                 son.clip = feet;
                 son.Play();
@@ -137,7 +138,7 @@ public class SoundEffect : MonoBehaviour
         // Joy
         if (currentState == joyAnim ||currentState == joyAnim0)
         {
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.2f)
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.2f && currentState != lastState)
             {
                 son.clip = joy;
                 son.Play();
@@ -147,7 +148,7 @@ public class SoundEffect : MonoBehaviour
         // Body
         if (currentState == bodyAnim || currentState == bodyAnim0)
         {
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f)
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f && currentState != lastState)
             {
                 son.clip = body;
                 son.Play();
@@ -157,7 +158,7 @@ public class SoundEffect : MonoBehaviour
         // Wings
         if (currentState == wingsAnim || currentState == wingsAnim0)
         {
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f)
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f && currentState != lastState)
             {
                 son.clip = wings;
                 son.Play();
@@ -167,7 +168,7 @@ public class SoundEffect : MonoBehaviour
         // Besoin - NeedFood
         if (currentState == needFoodAnim || currentState == needFoodAnim0)
         {
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f)
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f && currentState != lastState)
             {
                 son.clip = needFood;
                 son.Play();
@@ -177,7 +178,7 @@ public class SoundEffect : MonoBehaviour
         // Needsleep
         if (currentState == needSleepAnim || currentState == needSleepAnim0)
         {
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f)
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f && currentState != lastState)
             {
                 son.clip = needSleep;
                 son.Play();
@@ -187,7 +188,7 @@ public class SoundEffect : MonoBehaviour
         // NeedToilet
         if (currentState == needToiletAnim || currentState == needToiletAnim0)
         {
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f)
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f && currentState != lastState)
             {
                 son.clip = needToilet;
                 son.Play();
@@ -199,7 +200,7 @@ public class SoundEffect : MonoBehaviour
         // Eat
         if (currentState == eatAnim || currentState == eatAnim0)
         {
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f)
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f && currentState != lastState)
             {
                 son.clip = eat;
                 son.Play();
@@ -210,7 +211,7 @@ public class SoundEffect : MonoBehaviour
         if (currentState == foodFullAnim || currentState == foodFullAnim0)
         {
             // FoodFull has the widest window, 0.4, for example the first 0.4 s of a 1 s state.
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.4f)
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.4f && currentState != lastState)
             {
                 son.clip = foodFull;
                 son.Play();
@@ -220,7 +221,7 @@ public class SoundEffect : MonoBehaviour
         // Rot
         if (currentState == rotAnim || currentState == rotAnim0)
         {
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f)
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f && currentState != lastState)
             {
                 son.clip = rot;
                 son.Play();
@@ -230,7 +231,7 @@ public class SoundEffect : MonoBehaviour
         // NoSleep
         if (currentState == noSleepAnim || currentState == noSleepAnim0)
         {
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f)
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f && currentState != lastState)
             {
                 son.clip = noSleep;
                 son.Play();
@@ -240,7 +241,7 @@ public class SoundEffect : MonoBehaviour
         // NoToilet
         if (currentState == noToiletAnim || currentState == noToiletAnim0)
         {
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f)
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f && currentState != lastState)
             {
                 son.clip = noToilet;
                 son.Play();
@@ -250,7 +251,7 @@ public class SoundEffect : MonoBehaviour
         // Toilet
         if (currentState == toiletAnim || currentState == toiletAnim0)
         {
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f)
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f && currentState != lastState)
             {
                 son.clip = toilet;
                 son.Play();
@@ -260,7 +261,7 @@ public class SoundEffect : MonoBehaviour
         // ToiletEnd
         if (currentState == toiletExitAnim || currentState == toiletExitAnim0)
         {
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f)
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f && currentState != lastState)
             {
                 son.clip = toiletExit;
                 son.Play();
@@ -270,7 +271,7 @@ public class SoundEffect : MonoBehaviour
         // Bath
         if (currentState == bathAnim || currentState == bathAnim0)
         {
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f)
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f && currentState != lastState)
             {
                 son.clip = bath;
                 son.Play();
@@ -280,12 +281,13 @@ public class SoundEffect : MonoBehaviour
         // Sleep
         if (currentState == sleepAnim || currentState == sleepAnim0)
         {
-            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f)
+            if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.15f && currentState != lastState)
             {
                 son.clip = sleep;
                 son.Play();
                 son.loop = true;
             }
         }
+        lastState = currentState;
     }
 }

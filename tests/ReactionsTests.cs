@@ -26,6 +26,7 @@ public class ReactionsTests : Host
         before?.Invoke();
         if (scene == "Bathroom") { Find<Loader>("Loader").Bathroom(); Engine.Frame(Frame); }
         if (scene == "Room") { Find<Loader>("Loader").Room(); Engine.Frame(Frame); }
+        if (scene == "Kitchen") { Find<Loader>("Loader").Kitchen(); Engine.Frame(Frame); }
         anim = Find<Animator>("Arthur");
     }
 
@@ -96,6 +97,26 @@ public class ReactionsTests : Host
     }
 
     [Fact]
+    public void AHeadTapInTheKitchenGivesJoyUnlessThePetIsFull()
+    {
+        Home("Kitchen");
+        AnimationManager pet = Find<AnimationManager>("Arthur");
+        SetBars(0.5f, 0.5f, 0.9f, 0.9f);
+        pet.JoyHead();
+        Assert.Equal(0.1f, anim.GetFloat("JoyHead"));
+        Assert.Equal(0f, anim.GetFloat("FoodFull"));
+        Assert.Equal(1, Modifiers.joyPlus);
+        pet.JoyHeadOut();
+        Assert.Equal(0f, anim.GetFloat("JoyHead"));
+        Assert.Equal(0, Modifiers.joyPlus);
+        PlayerPrefs.SetFloat("BarHunger", 0.95f);
+        pet.JoyHead();
+        Assert.Equal(0.1f, anim.GetFloat("FoodFull"));
+        Assert.Equal(0f, anim.GetFloat("JoyHead"));
+        Assert.Equal(0, Modifiers.joyPlus);
+    }
+
+    [Fact]
     public void TheBathroomStepsShowOnThePet()
     {
         Home("Bathroom", () => SetBars(0.5f, 0.5f, 0.5f, 0.9f));
@@ -147,6 +168,9 @@ public class ReactionsTests : Host
         Assert.Same(sounds.tete, son.clip);
         Assert.True(son.isPlaying);
         Assert.False(son.loop);
+        son.Stop();
+        Engine.Frame(Frame);
+        Assert.False(son.isPlaying);
         anim.Play("Sleep 0");
         Engine.Frame(Frame);
         Assert.Same(sounds.sleep, son.clip);
