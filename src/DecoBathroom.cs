@@ -144,13 +144,13 @@ public class DecoBathroom : MonoBehaviour
 		bath04 = GameObject.Find("Bath 04").GetComponent<UISprite>();
 		bathAV01 = GameObject.Find("BathAV 01").GetComponent<UISprite>();
 		bathAV02 = GameObject.Find("BathAV 02").GetComponent<UISprite>();
-		bathAV04 = GameObject.Find("BathAV 03").GetComponent<UISprite>();
-		bathAV03 = GameObject.Find("BathAV 04").GetComponent<UISprite>();
+		bathAV03 = GameObject.Find("BathAV 03").GetComponent<UISprite>();
+		bathAV04 = GameObject.Find("BathAV 04").GetComponent<UISprite>();
 		// Assigning Toilet UISprite
         toilet01 = GameObject.Find("Toilet 01").GetComponent<UISprite>();
 		toilet02 = GameObject.Find("Toilet 02").GetComponent<UISprite>();
-		toilet04 = GameObject.Find("Toilet 03").GetComponent<UISprite>();
-		toilet03 = GameObject.Find("Toilet 04").GetComponent<UISprite>();
+		toilet03 = GameObject.Find("Toilet 03").GetComponent<UISprite>();
+		toilet04 = GameObject.Find("Toilet 04").GetComponent<UISprite>();
 		toilet05 = GameObject.Find("Toilet 05").GetComponent<UISprite>();
 		// Assigning Wall UISprite
         fond01 = GameObject.Find("Fond 01").GetComponent<UISprite>();

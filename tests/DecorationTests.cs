@@ -108,6 +108,10 @@ public class DecorationTests : Host
         });
         Assert.True(Find<UISprite>("Carreaux 02").enabled);
         BuyThenRunShort(() => { shop.Toilet(); shop.ToiletShow(); }, "BathroomToilet02", shop.Bath, shop.BathShow, shop.Unlock, "Bath 02", 200, "BathroomBath02", "BathroomBath01", "BathroomToilet01", "bath");
+        PlayerPrefs.SetInt("BathroomBath03", 2);
+        shop.ToiletShow();
+        Assert.True(Find<UISprite>("BathAV 03").enabled);
+        Assert.False(Find<UISprite>("BathAV 04").enabled);
     }
 
     static readonly Dictionary<string, string[]> kitchen = new Dictionary<string, string[]>
