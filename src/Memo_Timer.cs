@@ -56,10 +56,10 @@ public class Memo_Timer : MonoBehaviour {
 		Games.timerLabel.text = timer.ToString();
 
 		// The loop stops when time runs out or when a matched-pair finish has already set
-		// gameOver.
+		// gameOver; only running out of time ends the game here.
 		if(timer > 0 && Memo.gameOver == 0){
 			Invoke ("Timer", 1);
-		} else {
+		} else if(Memo.gameOver == 0){
 			Memo.gameOver = 1;
 			LoaderInGame.GameOver();
 		LoaderInGame.clip.clip = LoaderInGame.son.GameOver;

@@ -75,6 +75,9 @@ public class MemoTests : Host
         Assert.Equal("31", Find<UILabel>("Label - Best Score").text);
         Assert.Equal(31, PlayerPrefs.GetInt("MemoScore"));
         Assert.Equal(Vector3.zero, GameObject.Find("Game Over").transform.localPosition);
+        LoaderInGame.clip.Stop();
+        Engine.Run(1.1f);
+        Assert.False(LoaderInGame.clip.isPlaying);
     }
 
     [Fact]
