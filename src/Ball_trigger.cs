@@ -38,15 +38,15 @@ public class Ball_trigger : MonoBehaviour {
 		GetComponent<Rigidbody2D>().velocity = new Vector2(new_vector.x, new_vector.y) * 1.5f;
 	}
 	/// <summary>
-	/// This is called on click. It reflects the heading off the difference between the normalized
-	/// ball and pointer positions, which are in different spaces.
+	/// This is called on click. It reflects the heading off the direction from the pointer to the
+	/// ball, both taken in world space on the screen's plane.
 	/// </summary>
 	public void Ball(){
 		//lors d'un click , ajoute une element de vecteur permettant de diriger la ballle du côté du click
-		Vector3 hitpoint = (transform.localPosition).normalized;
-		Vector3 temporaryA = Input.mousePosition.normalized;
+		Vector2 hitpoint = transform.position;
+		Vector2 temporaryA = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		
-		Vector3 mousePositionD = hitpoint - temporaryA;
+		Vector3 mousePositionD = (hitpoint - temporaryA).normalized;
 		//get out current heading
 		Vector3 out_vector = velocity.normalized;
 		

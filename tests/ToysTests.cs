@@ -4,7 +4,7 @@ using Xunit;
 public class ToysTests : Host
 {
     [Fact]
-    public void TheBallBouncesOffWhatItHitsAndAClickSendsItUp()
+    public void TheBallBouncesOffWhatItHitsAndAClickSendsItUpAwayFromThePointer()
     {
         GameObject ball = Make("Ball");
         Rigidbody2D body = ball.AddComponent<Rigidbody2D>();
@@ -16,12 +16,17 @@ public class ToysTests : Host
         ball.SendMessage("OnCollisionEnter2D", new Collision2D { contacts = new[] { new ContactPoint2D { normal = new Vector2(0, 1) } } });
         Assert.Equal(1.5f * 0.7071f, body.velocity.x, 3);
         Assert.Equal(1.5f * 0.7071f, body.velocity.y, 3);
+        Make("Main Camera", null, "MainCamera").AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
         ball.transform.position = new Vector3(0.2f, -0.2f, 0);
         Engine.Frame(Frame);
-        Input.mousePosition = new Vector3(300, 900, 0);
-        body.velocity = new Vector2(0, -1);
+        Input.mousePosition = new Vector3(360 + 0.45f * 128, 640 - 0.2f * 128, 0);
         trigger.Ball();
-        Assert.True(body.velocity.y > 0);
+        Assert.Equal(-0.3536f, body.velocity.x, 3);
+        Assert.Equal(0.8839f, body.velocity.y, 3);
+        Input.mousePosition = new Vector3(360 + 0.2f * 128, 640 - 0.45f * 128, 0);
+        trigger.Ball();
+        Assert.Equal(0.3536f, body.velocity.x, 3);
+        Assert.Equal(0.8839f, body.velocity.y, 3);
     }
 
     [Fact]

@@ -139,6 +139,7 @@ namespace UnityEngine
             Vector3 c = transform.position;
             return new Vector3(c.x + (v.x - 0.5f) * 2 * HalfWidth, c.y + (v.y - 0.5f) * 2 * orthographicSize, c.z + v.z);
         }
+        public Vector3 ScreenToWorldPoint(Vector3 p) { return ViewportToWorldPoint(new Vector3(p.x / Screen.width, p.y / Screen.height, p.z)); }
     }
 
     /// <summary>Not simulated: AddForce changes velocity by force x fixed step / mass (1).</summary>
