@@ -69,9 +69,9 @@ public class BesoinsModifier : MonoBehaviour
             }
         }
 
-        // Every other scene reads the flags the same way; a key at 0 or missing leaves its flag at
-        // 0.
-        if (SceneManager.GetActiveScene().name != "Accueil")
+        // Every other scene, and "Accueil" without that jump, reads the flags the same way; a key
+        // at 0 or missing leaves its flag at 0.
+        if (SceneManager.GetActiveScene().name != "Accueil" || PlayerPrefs.GetFloat("PlusSleep") <= 0 || PlayerPrefs.GetInt("Launched") != 0)
         {
             if (PlayerPrefs.GetFloat("PlusJoy") > 0) //If PlusJoy is not on 0 
             {

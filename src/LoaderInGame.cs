@@ -333,8 +333,9 @@ public class LoaderInGame : MonoBehaviour {
 		// Create a texture the size of the screen, RGB24 format
 		int width = Screen.width;
 		int height = Screen.height;
-		// RGB24 with no mipmaps matches a full-screen capture. Each call allocates a new texture,
-		// and only PictureQuit destroys it.
+		// RGB24 with no mipmaps matches a full-screen capture. Each call allocates a new texture
+		// and frees the previous one; PictureQuit destroys it too.
+		Destroy(picture);
 		picture = new Texture2D(width, height, TextureFormat.RGB24, false);
 		
 		// Read screen contents into the texture
@@ -474,17 +475,17 @@ public class LoaderInGame : MonoBehaviour {
 				Transform quitSpecialObject = GameObject.Find("QuitSpecial").GetComponent<Transform>();
 				foreach (Transform child in quitSpecialObject){
 					child.gameObject.SetActive(true);
-					// The ad call runs once for each child of the menu, not once per key press.
-					banner.AdsImmediate();
 				}
+				// The ad call runs once per key press.
+				banner.AdsImmediate();
 			}else{
 				if (GameObject.Find("Menu - Quit") == null) {
 				} else {
 					Time.timeScale = 0;
 				}
 				
+				banner.AdsImmediate();
 				foreach (Transform child in quit){
-					banner.AdsImmediate();
 					child.gameObject.SetActive(true);
 				}
 			}
