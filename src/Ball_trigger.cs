@@ -26,13 +26,13 @@ public class Ball_trigger : MonoBehaviour {
 	void OnCollisionEnter2D(Collision2D col)
 	{
 		//get the normal at the point of contact
-		Vector3 hitpoint = col.contacts[0].normal;
+		Vector3 normal = col.contacts[0].normal;
 		
 		//get out current heading
 		Vector3 out_vector = velocity.normalized;
 		
 		//get our new heading by reflecting our current one off the normal
-		Vector3 new_vector = Vector3.Reflect(out_vector, hitpoint).normalized;
+		Vector3 new_vector = Vector3.Reflect(out_vector, normal).normalized;
 		// On a collision, the measured heading is reflected off the contact normal, and the speed
 		// is set to 1.5 regardless of the previous speed.
 		GetComponent<Rigidbody2D>().velocity = new Vector2(new_vector.x, new_vector.y) * 1.5f;
@@ -43,15 +43,15 @@ public class Ball_trigger : MonoBehaviour {
 	/// </summary>
 	public void Ball(){
 		//lors d'un click , ajoute une element de vecteur permettant de diriger la ballle du côté du click
-		Vector2 hitpoint = transform.position;
-		Vector2 temporaryA = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+		Vector2 ballPosition = transform.position;
+		Vector2 pointerPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		
-		Vector3 mousePositionD = (hitpoint - temporaryA).normalized;
+		Vector3 pointerNormal = (ballPosition - pointerPosition).normalized;
 		//get out current heading
 		Vector3 out_vector = velocity.normalized;
 		
 		//get our new heading by reflecting our current one off the normal
-		Vector3 new_vector = Vector3.Reflect(out_vector, mousePositionD).normalized;
+		Vector3 new_vector = Vector3.Reflect(out_vector, pointerNormal).normalized;
 		// The vertical part is always increased by 1.25 and the horizontal part halved. The sign
 		// of y is flipped only when it is negative, so the ball always goes up.
 		if(new_vector.y < 0){

@@ -8,8 +8,7 @@ public class Mute : MonoBehaviour {
 	/// all audio.
 	/// </summary>
 	void Awake(){
-		// This local variable shadows the field, which is never assigned.
-		UIToggle mute = GameObject.Find("Button - Mute").GetComponent<UIToggle>();
+		mute = GameObject.Find("Button - Mute").GetComponent<UIToggle>();
 		if(PlayerPrefs.GetInt("Mute") == 1){
 			mute.value = false;
 			AudioListener.pause = false;

@@ -28,6 +28,6 @@ public class StatsManager : MonoBehaviour {
 	/// Meant to be hooked to the input field's change event; it saves on every edit.
 	/// </summary>
 	public void OnChange(){
-		PlayerPrefs.SetString("Name" , nom.value.ToString());
+		PlayerPrefs.SetString("Name" , nom.value);
 	}
 }

@@ -20,25 +20,25 @@ public class TextColor : MonoBehaviour
         if (PlayerPrefs.GetString("isGravity") == "false")
         {
             //不重力变为黑色
-            text[0].GetComponent<GUIText>().color = Color.black;
-            text[1].GetComponent<GUIText>().color = Color.red;
+            text[0].color = Color.black;
+            text[1].color = Color.red;
         }
         else
         {
             //有重力变为红色
-            text[0].GetComponent<GUIText>().color = Color.red;
-            text[1].GetComponent<GUIText>().color = Color.black;
+            text[0].color = Color.red;
+            text[1].color = Color.black;
         }
         // Any level other than 1, including an unset key, takes the else branch.
         if (PlayerPrefs.GetInt("level") == 1)
         {
-            text[3].GetComponent<GUIText>().color = Color.black;
-            text[2].GetComponent<GUIText>().color = Color.red;
+            text[3].color = Color.black;
+            text[2].color = Color.red;
         }
         else
         {
-            text[3].GetComponent<GUIText>().color = Color.red;
-            text[2].GetComponent<GUIText>().color = Color.black;
+            text[3].color = Color.red;
+            text[2].color = Color.black;
         }
     }
 }

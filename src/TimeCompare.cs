@@ -34,8 +34,7 @@ public class TimeCompare : MonoBehaviour
         currentDate = System.DateTime.Now;
         // sysString holds a ToBinary timestamp saved on quit or pause. For example, 2 h away
         // stores TimeDiff 7200.
-        long temp = System.Convert.ToInt64(PlayerPrefs.GetString("sysString"));
-        System.DateTime oldDate = System.DateTime.FromBinary(temp);
+        oldDate = System.DateTime.FromBinary(System.Convert.ToInt64(PlayerPrefs.GetString("sysString")));
         System.TimeSpan difference = currentDate.Subtract(oldDate);
         PlayerPrefs.SetFloat("TimeDiff", (float)difference.TotalSeconds);
     }
@@ -56,10 +55,10 @@ public class TimeCompare : MonoBehaviour
             // Resuming repeats the launch path: TimeDiff first, then BesoinsModifier.Awake before
             // BesoinsManager.Start.
             Start();
-            BesoinsManager besoinrelaunch = GameObject.Find("Instance").GetComponent<BesoinsManager>();
-            BesoinsModifier another = GameObject.Find("Instance").GetComponent<BesoinsModifier>();
-            another.Awake();
-            besoinrelaunch.Start();           
+            BesoinsManager manager = GameObject.Find("Instance").GetComponent<BesoinsManager>();
+            BesoinsModifier modifiers = GameObject.Find("Instance").GetComponent<BesoinsModifier>();
+            modifiers.Awake();
+            manager.Start();           
         }
     }
 }
