@@ -57,8 +57,7 @@ public class FoodManager : MonoBehaviour
 	
 	/// <summary>
 	/// Hunger tiers run from 0.1 up to 0.35 in steps of 0.05. Several foods share a tier. For
-	/// example Pepper, Tomato, Chocolate and Lava all use foodMulT03 = 0.2, the same value the
-	/// cakes set directly.
+	/// example Pepper, Tomato, Chocolate, Lava and the cakes all use foodMulT03 = 0.2.
 	/// </summary>
 	private float foodMulT01 = 0.1f;
 	private float foodMulT02 = 0.15f;
@@ -171,8 +170,8 @@ public class FoodManager : MonoBehaviour
 		if(PlayerPrefs.GetInt("CountTomato") != 0){
 			
 			if(GameObject.Find("Tomato(Clone)") == null){
-				GameObject atomato = Instantiate(Resources.Load("Tomato")) as GameObject;
-				atomato.transform.parent = food.transform;
+				GameObject aTomato = Instantiate(Resources.Load("Tomato")) as GameObject;
+				aTomato.transform.parent = food.transform;
 			}
 		}
 		else{
@@ -563,10 +562,9 @@ public class FoodManager : MonoBehaviour
 		}
 		
 		
-		// Scale is set again on every frame, so icons created in this frame also get it. The loop
-		// variable shadows the food field only inside this loop.
-		foreach (Transform food in food.transform){
-			food.localScale = new Vector3(2,2,2);
+		// Scale is set again on every frame, so icons created in this frame also get it.
+		foreach (Transform child in food.transform){
+			child.localScale = new Vector3(2,2,2);
 		}
 		
 		
@@ -598,30 +596,29 @@ public class FoodManager : MonoBehaviour
 			arthur.GetComponent <Collider>().enabled = true;
 			foreach (Transform stuff in arthur.transform){
 				
-				// Cakes use a fixed 0.2 multiplier instead of a tier field. They are matched in
-				// their own pass over Arthur's children, which runs before the tiered foods.
+				// Cakes use the foodMulT03 tier. They are matched in their own pass over Arthur's
+				// children, which runs before the tiered foods.
 				if (stuff.name == "Cake01(Clone)"){
 					// The cake stocks use the same 0..10 clamp as the other foods.
 					PlayerPrefs.SetInt("CountCake01", Mathf.Clamp(PlayerPrefs.GetInt("CountCake01") - 1, 0, 10));
-					// 0.2 equals foodMulT03.
-					besoins.foodMult = 0.2f;
+					besoins.foodMult = foodMulT03;
 					besoins.BarHungerAdd();
 					
 				}else if (stuff.name == "Cake02(Clone)"){
 					PlayerPrefs.SetInt("CountCake02", Mathf.Clamp(PlayerPrefs.GetInt("CountCake02") - 1, 0, 10));
-					besoins.foodMult = 0.2f;
+					besoins.foodMult = foodMulT03;
 					besoins.BarHungerAdd();
 				}else if (stuff.name == "Cake03(Clone)"){
 					PlayerPrefs.SetInt("CountCake03", Mathf.Clamp(PlayerPrefs.GetInt("CountCake03") - 1, 0, 10));
-					besoins.foodMult = 0.2f;
+					besoins.foodMult = foodMulT03;
 					besoins.BarHungerAdd();
 				}else if (stuff.name == "Cake04(Clone)"){
 					PlayerPrefs.SetInt("CountCake04", Mathf.Clamp(PlayerPrefs.GetInt("CountCake04") - 1, 0, 10));
-					besoins.foodMult = 0.2f;
+					besoins.foodMult = foodMulT03;
 					besoins.BarHungerAdd();
 				}else if (stuff.name == "Cake05(Clone)"){
 					PlayerPrefs.SetInt("CountCake05", Mathf.Clamp(PlayerPrefs.GetInt("CountCake05") - 1, 0, 10));
-					besoins.foodMult = 0.2f;
+					besoins.foodMult = foodMulT03;
 					besoins.BarHungerAdd();
 					
 				}
