@@ -6,9 +6,9 @@ public class AnimationManager : MonoBehaviour {
     #region Variables
 
     Animator anim;
-    Loader game;
-    BesoinsModifier eat;
-    BathManager toilet;
+    Loader loader;
+    BesoinsModifier modifiers;
+    BathManager bathManager;
     int countKo;
 
     float tete;
@@ -26,9 +26,9 @@ public class AnimationManager : MonoBehaviour {
     // Use this for initialization
     void Start ()
     {
-        game = GameObject.Find("Loader").GetComponent<Loader>();
-        eat = GameObject.Find("Instance").GetComponent<BesoinsModifier>();
-        toilet = game.GetComponent<BathManager>();
+        loader = GameObject.Find("Loader").GetComponent<Loader>();
+        modifiers = GameObject.Find("Instance").GetComponent<BesoinsModifier>();
+        bathManager = loader.GetComponent<BathManager>();
 
         anim = GameObject.Find("Arthur").GetComponent<Animator>();
         // Need cues are checked repeatedly on fixed periods after one second; toilet is checked
@@ -63,7 +63,7 @@ public class AnimationManager : MonoBehaviour {
             anim.SetFloat("ToiletExit", 0);
         }
 
-        if (SceneManager.GetActiveScene().name == "Bathroom" && toilet.toilet ==1)
+        if (SceneManager.GetActiveScene().name == "Bathroom" && bathManager.toilet ==1)
         {
             anim.SetFloat("Toilet", 0.1f);
         }
@@ -72,7 +72,7 @@ public class AnimationManager : MonoBehaviour {
             anim.SetFloat("Toilet", 0);
         }
 
-        if (SceneManager.GetActiveScene().name == "Bathroom" && toilet.toilet !=1 &&  toilet.bath == 1)
+        if (SceneManager.GetActiveScene().name == "Bathroom" && bathManager.toilet !=1 &&  bathManager.bath == 1)
         {
             anim.SetFloat("BathExit", 0.1f);
         }
@@ -123,11 +123,11 @@ public class AnimationManager : MonoBehaviour {
             anim.SetFloat("NoToilet", 0f);
         }
        
-        // eat is cleared here, so one feeding plays "Eat" for a single frame.
-        if (eat.eat == 1)
+        // modifiers.eat is cleared here, so one feeding plays "Eat" for a single frame.
+        if (modifiers.eat == 1)
         {
             anim.SetFloat("Eat", 0.1f);
-            eat.eat = 0;
+            modifiers.eat = 0;
         }  
         else
         {
@@ -174,7 +174,7 @@ public class AnimationManager : MonoBehaviour {
 
         // needFood is held back during the frame that plays "Eat", so the hunger cue does not mix
         // with the feeding animation.
-        if (needFood >= 0 && eat.eat!= 1)
+        if (needFood >= 0 && modifiers.eat!= 1)
         {
             anim.SetFloat("NeedFood", needFood);
             needFood = 0;
@@ -234,7 +234,7 @@ public class AnimationManager : MonoBehaviour {
             if (PlayerPrefs.GetFloat("BarHunger") > 0.95f || PlayerPrefs.GetFloat("BarToilet") > 0.3f || PlayerPrefs.GetFloat("BarSleep") > 0.3f)
             {
                 anim.SetFloat("JoyHead", 0.1f);
-                eat.joyPlus = 1;
+                modifiers.joyPlus = 1;
             }
         }
     }
@@ -245,7 +245,7 @@ public class AnimationManager : MonoBehaviour {
     {
         anim.SetFloat("JoyHead", 0f);
         anim.SetFloat("FoodFull", 0f);
-        eat.joyPlus = 0;
+        modifiers.joyPlus = 0;
     }
     void NeedFood()
     {

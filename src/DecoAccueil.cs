@@ -669,8 +669,8 @@ public class DecoAccueil : MonoBehaviour {
 		} else {
 			// Reached only when the coins are below the parsed price. Every direct child of the
 			// money menu is activated, and the object must exist under this exact name.
-			GameObject go = GameObject.Find ("Menu - Money");
-			foreach (Transform tr in go.transform) {
+			GameObject menuMoney = GameObject.Find ("Menu - Money");
+			foreach (Transform tr in menuMoney.transform) {
 				tr.gameObject.SetActive (true);
 			}
 		}
@@ -704,8 +704,8 @@ public class DecoAccueil : MonoBehaviour {
 		// This hides every sprite under the category root, including the one for the owned item.
 		// Only the browsed item is turned back on below.
 		furniture = GameObject.Find ("Element - furniture").GetComponentsInChildren<UISprite>();
-		foreach (UISprite tr in furniture) {
-			tr.enabled = false;
+		foreach (UISprite sprite in furniture) {
+			sprite.enabled = false;
 		}
 		switch (furnitureOrder) {
 		case 0:
@@ -851,8 +851,8 @@ public class DecoAccueil : MonoBehaviour {
 		// Cabine.
 		tvOrder = PlayerPrefs.GetInt ("AccueilTv");
 		tv = GameObject.Find ("Element - tv").GetComponentsInChildren<UISprite>();
-		foreach (UISprite tr in tv) {
-			tr.enabled = false;
+		foreach (UISprite sprite in tv) {
+			sprite.enabled = false;
 		}
 		switch (tvOrder) {
 		case 0:
@@ -991,8 +991,8 @@ public class DecoAccueil : MonoBehaviour {
 		// Indices 0 to 7 map to Fond 01 to Fond 08, matching the order used in InitWall.
 		wallOrder = PlayerPrefs.GetInt ("AccueilWall");
 		wall = GameObject.Find ("Element - wall").GetComponentsInChildren<UISprite>();
-		foreach (UISprite tr in wall) {
-			tr.enabled = false;
+		foreach (UISprite sprite in wall) {
+			sprite.enabled = false;
 		}
 		switch (wallOrder) {
 		case 0:
@@ -1184,8 +1184,8 @@ public class DecoAccueil : MonoBehaviour {
 		// Indices 0 to 6 map to Fenetre 01 to 06 and then to the sprite found as "Fenetre vide".
 		windowOrder = PlayerPrefs.GetInt ("AccueilWindow");
 		window = GameObject.Find ("Element - window").GetComponentsInChildren<UISprite>();
-		foreach (UISprite tr in window) {
-			tr.enabled = false;
+		foreach (UISprite sprite in window) {
+			sprite.enabled = false;
 		}
 		switch (windowOrder) {
 		case 0:
@@ -1359,8 +1359,8 @@ public class DecoAccueil : MonoBehaviour {
 		// Indices 0 to 5 map to Tapis 01 to 06, in the same order as InitCarpet.
 		carpetOrder = PlayerPrefs.GetInt ("AccueilCarpet");
 		carpet = GameObject.Find ("Element - carpet").GetComponentsInChildren<UISprite>();
-		foreach (UISprite tr in carpet) {
-			tr.enabled = false;
+		foreach (UISprite sprite in carpet) {
+			sprite.enabled = false;
 		}
 		switch (carpetOrder) {
 		case 0:
@@ -1514,8 +1514,8 @@ public class DecoAccueil : MonoBehaviour {
 		// Indices 0 to 13 map to Sol 01 to Sol 14, in the same order as InitGround.
 		groundOrder = PlayerPrefs.GetInt ("AccueilGround");
 		ground = GameObject.Find ("Element - ground").GetComponentsInChildren<UISprite>();
-		foreach (UISprite tr in ground) {
-			tr.enabled = false;
+		foreach (UISprite sprite in ground) {
+			sprite.enabled = false;
 		}
 		switch (groundOrder) {
 		case 0:
@@ -1821,8 +1821,8 @@ public class DecoAccueil : MonoBehaviour {
 		// Indices 0 to 5 map to Rideau 01 to 06, and 6 maps to the sprite found as "Rideau vide".
 		curtainOrder = PlayerPrefs.GetInt ("AccueilCurtain");
 		curtain = GameObject.Find ("Element - curtain").GetComponentsInChildren<UISprite>();
-		foreach (UISprite tr in curtain) {
-			tr.enabled = false;
+		foreach (UISprite sprite in curtain) {
+			sprite.enabled = false;
 		}
 		switch (curtainOrder) {
 		case 0:

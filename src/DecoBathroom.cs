@@ -727,8 +727,8 @@ public class DecoBathroom : MonoBehaviour
 		{
 			// Not enough coins: every direct child of "Menu - Money" is activated. The object must
 			// be active in the scene, or Find returns null.
-			GameObject flyingMoney = GameObject.Find("Menu - Money");
-            foreach (Transform child in flyingMoney.transform) {
+			GameObject menuMoney = GameObject.Find("Menu - Money");
+            foreach (Transform child in menuMoney.transform) {
                 child.gameObject.SetActive(true);
 				}
 		}

@@ -730,11 +730,11 @@ public class DecoKitchen : MonoBehaviour {
         else
         {
             // GameObject.Find only returns active objects. "Menu - Money" must therefore be
-            // active, even if its children are hidden, or go is null and the loop throws.
-            GameObject go = GameObject.Find("Menu - Money");
+            // active, even if its children are hidden, or menuMoney is null and the loop throws.
+            GameObject menuMoney = GameObject.Find("Menu - Money");
             // Only the direct children are activated. The root object's own active state is left
             // unchanged.
-            foreach (Transform tr in go.transform)
+            foreach (Transform tr in menuMoney.transform)
             {
                 tr.gameObject.SetActive(true);
             }

@@ -5,7 +5,7 @@ public class LightManager : MonoBehaviour {
 	private UISprite nuit;
 	
 	private GameObject[] lamp;
-	private UISprite[] lightLenght;
+	private UISprite[] lampSprites;
 
 	private GameObject[] lightPLY;	
 
@@ -19,7 +19,7 @@ public class LightManager : MonoBehaviour {
 		nuit = GameObject.Find ("Nuit").GetComponent<UISprite> ();
 		
 		lamp = GameObject.FindGameObjectsWithTag("Light");
-		lightLenght = new UISprite[lamp.Length];		
+		lampSprites = new UISprite[lamp.Length];		
 		lightPLY = GameObject.FindGameObjectsWithTag("Light_PLY");
 
 		fx = GameObject.Find("CFXM3_Snow");
@@ -45,12 +45,12 @@ public class LightManager : MonoBehaviour {
 		foreach(GameObject child in lightPLY){
 			child.GetComponent<Renderer>().material.color = new Color(0.235f, 0.137f, 0.392f);
 		}
-		// The lamp sprites are filled in here, so lightLenght holds nulls until night mode has
+		// The lamp sprites are filled in here, so lampSprites holds nulls until night mode has
 		// been entered once.
 		for(int n = 0; n < lamp.Length; n++){
-			lightLenght[n] = lamp[n].GetComponent<UISprite>();
+			lampSprites[n] = lamp[n].GetComponent<UISprite>();
 		}
-		foreach(UISprite child in lightLenght){
+		foreach(UISprite child in lampSprites){
 			child.color = new Color(0.235f, 0.137f, 0.392f);
 		}
 	}
@@ -69,9 +69,9 @@ public class LightManager : MonoBehaviour {
 				child.GetComponent<Renderer>().material.color = new Color(0.235f, 0.137f, 0.392f);
 			}
 			for(int n = 0; n < lamp.Length; n++){
-				lightLenght[n] = lamp[n].GetComponent<UISprite>();
+				lampSprites[n] = lamp[n].GetComponent<UISprite>();
 			}
-			foreach(UISprite child in lightLenght){
+			foreach(UISprite child in lampSprites){
 				child.color = new Color(0.235f, 0.137f, 0.392f);
 			}
 		
@@ -84,8 +84,8 @@ public class LightManager : MonoBehaviour {
 			foreach(GameObject child in lightPLY){
 				child.GetComponent<Renderer>().material.color = new Color(1, 1, 1);
 			}
-			// Daytime relies on lightLenght already holding sprites, which only night mode sets.
-			foreach(UISprite child in lightLenght){
+			// Daytime relies on lampSprites already holding sprites, which only night mode sets.
+			foreach(UISprite child in lampSprites){
 				child.color = new Color(1, 1, 1);
 			}
 		}

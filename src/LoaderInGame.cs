@@ -89,8 +89,8 @@ public class LoaderInGame : MonoBehaviour {
 
 //Quit Scene
 	public void MenuQuit(){
-		GameObject quitObject = GameObject.Find("Menu - Quit");
-		foreach (Transform child in quitObject.transform){
+		GameObject menuQuit = GameObject.Find("Menu - Quit");
+		foreach (Transform child in menuQuit.transform){
 			child.gameObject.SetActive(false);
 		}
 		Time.timeScale = 1;
@@ -99,8 +99,8 @@ public class LoaderInGame : MonoBehaviour {
 
 //PopUpIAP
 	public void PopUpIAPExit(){
-		GameObject quitObject = GameObject.Find("Menu - Money");
-		foreach (Transform child in quitObject.transform){
+		GameObject menuMoney = GameObject.Find("Menu - Money");
+		foreach (Transform child in menuMoney.transform){
 			child.gameObject.SetActive(false);
 		}
 	}

@@ -4,7 +4,7 @@ public class MarketManager : MonoBehaviour {
 	GameObject caddie;
 	BesoinsModifier besoins;
 	GameObject[] visibility;
-	UIWidget[] visibilityLenght;
+	UIWidget[] visibilityWidgets;
 	AudioSource son;
 	    
 	/// <summary>
@@ -21,15 +21,15 @@ public class MarketManager : MonoBehaviour {
 		// Only objects that are active and tagged "Food" at start are collected. Food added later
 		// keeps its own depth.
 		visibility = GameObject.FindGameObjectsWithTag ("Food");
-		visibilityLenght = new UIWidget[visibility.Length];
+		visibilityWidgets = new UIWidget[visibility.Length];
 		for (int i = 0; i < visibility.Length; i++) {
-			visibilityLenght [i] = visibility [i].GetComponent<UIWidget> ();
+			visibilityWidgets [i] = visibility [i].GetComponent<UIWidget> ();
 		}
-		foreach (UIWidget i in visibilityLenght) {
+		foreach (UIWidget widget in visibilityWidgets) {
 			// Each collected object must carry a UIWidget. If one does not, its slot stays null
 			// and this loop throws. The depth of 12 is the NGUI draw order that all of these
 			// widgets share.
-			i.depth = 12;
+			widget.depth = 12;
 		}
 
 	}
@@ -49,8 +49,8 @@ public class MarketManager : MonoBehaviour {
 	{
 		// Iterating a Transform walks its direct children only, so items must be placed straight
 		// under the caddie container to be processed.
-		foreach (Transform i in caddie.transform) {
-			if (i.name == "Lemon") {
+		foreach (Transform item in caddie.transform) {
+			if (item.name == "Lemon") {
 				// The check uses "less than", so a balance equal to the price is enough. With
 				// exactly 3 coins a Lemon is bought and the balance drops to 0. Coins therefore
 				// never go negative through this method.
@@ -58,16 +58,16 @@ public class MarketManager : MonoBehaviour {
 					// The panel is found by name every time it is needed. Activating its children
 					// shows the not-enough-money screen, and the panel object itself must already
 					// be active, since GameObject.Find does not return inactive objects.
-					GameObject enfant = GameObject.Find ("Menu - Money");
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
 					// Only the direct children are switched on. Any deeper objects keep their own
 					// active state.
-					foreach (Transform t in enfant.transform) {
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
 					// Destroy is deferred to the end of the frame, so the child stays in the
 					// caddie for the rest of this loop. The loop never meets it twice, because
 					// each child is visited once.
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					// The stock count is raised before the coins are taken. Both writes go to
@@ -80,425 +80,425 @@ public class MarketManager : MonoBehaviour {
 					// Renaming the child to "Bought" is what stops the charge from repeating:
 					// Update runs every frame and matches only the item names, so a child left
 					// under its original name would be charged again on the next frame.
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Straw") {
+			} else if (item.name == "Straw") {
 				if (PlayerPrefs.GetInt ("Coins") < 5) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountStraw", PlayerPrefs.GetInt ("CountStraw") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 5);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Banana") {
+			} else if (item.name == "Banana") {
 				if (PlayerPrefs.GetInt ("Coins") < 5) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountBanana", PlayerPrefs.GetInt ("CountBanana") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 5);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Carrot") {
+			} else if (item.name == "Carrot") {
 				if (PlayerPrefs.GetInt ("Coins") < 5) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountCarrot", PlayerPrefs.GetInt ("CountCarrot") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 5);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Pepper") {
+			} else if (item.name == "Pepper") {
 				if (PlayerPrefs.GetInt ("Coins") < 8) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountPepper", PlayerPrefs.GetInt ("CountPepper") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 8);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Tomato") {
+			} else if (item.name == "Tomato") {
 				if (PlayerPrefs.GetInt ("Coins") < 8) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountTomato", PlayerPrefs.GetInt ("CountTomato") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 8);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Donuts") {
+			} else if (item.name == "Donuts") {
 				if (PlayerPrefs.GetInt ("Coins") < 10) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountDonuts", PlayerPrefs.GetInt ("CountDonuts") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 10);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Candy") {
+			} else if (item.name == "Candy") {
 				if (PlayerPrefs.GetInt ("Coins") < 15) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountCandy", PlayerPrefs.GetInt ("CountCandy") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 15);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Cotton") {
+			} else if (item.name == "Cotton") {
 				if (PlayerPrefs.GetInt ("Coins") < 10) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountCotton", PlayerPrefs.GetInt ("CountCotton") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 10);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Ice") {
+			} else if (item.name == "Ice") {
 				if (PlayerPrefs.GetInt ("Coins") < 5) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountIce", PlayerPrefs.GetInt ("CountIce") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 5);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "PanCake") {
+			} else if (item.name == "PanCake") {
 				if (PlayerPrefs.GetInt ("Coins") < 5) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountPanCake", PlayerPrefs.GetInt ("CountPanCake") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 5);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Muffin") {
+			} else if (item.name == "Muffin") {
 				if (PlayerPrefs.GetInt ("Coins") < 15) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountMuffin", PlayerPrefs.GetInt ("CountMuffin") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 15);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Water") {
+			} else if (item.name == "Water") {
 				if (PlayerPrefs.GetInt ("Coins") < 3) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountWater", PlayerPrefs.GetInt ("CountWater") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 3);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Soda") {
+			} else if (item.name == "Soda") {
 				if (PlayerPrefs.GetInt ("Coins") < 5) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountSoda", PlayerPrefs.GetInt ("CountSoda") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 5);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Juice") {
+			} else if (item.name == "Juice") {
 				if (PlayerPrefs.GetInt ("Coins") < 3) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountJuice", PlayerPrefs.GetInt ("CountJuice") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 3);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "MilkDrink") {
+			} else if (item.name == "MilkDrink") {
 				if (PlayerPrefs.GetInt ("Coins") < 5) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountMilkDrink", PlayerPrefs.GetInt ("CountMilkDrink") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 5);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Chocolate") {
+			} else if (item.name == "Chocolate") {
 				if (PlayerPrefs.GetInt ("Coins") < 8) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountChocolate", PlayerPrefs.GetInt ("CountChocolate") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 8);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Lava") {
+			} else if (item.name == "Lava") {
 				if (PlayerPrefs.GetInt ("Coins") < 8) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountLava", PlayerPrefs.GetInt ("CountLava") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 8);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Fish") {
+			} else if (item.name == "Fish") {
 				if (PlayerPrefs.GetInt ("Coins") < 10) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountFish", PlayerPrefs.GetInt ("CountFish") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 10);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Sausage") {
+			} else if (item.name == "Sausage") {
 				if (PlayerPrefs.GetInt ("Coins") < 5) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountSausage", PlayerPrefs.GetInt ("CountSausage") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 5);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Meat") {
+			} else if (item.name == "Meat") {
 				if (PlayerPrefs.GetInt ("Coins") < 10) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountMeat", PlayerPrefs.GetInt ("CountMeat") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 10);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "FlatEgg") {
+			} else if (item.name == "FlatEgg") {
 				if (PlayerPrefs.GetInt ("Coins") < 5) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountFlatEgg", PlayerPrefs.GetInt ("CountFlatEgg") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 5);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Bone") {
+			} else if (item.name == "Bone") {
 				if (PlayerPrefs.GetInt ("Coins") < 15) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountBone", PlayerPrefs.GetInt ("CountBone") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 15);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Ham") {
+			} else if (item.name == "Ham") {
 				if (PlayerPrefs.GetInt ("Coins") < 15) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountHam", PlayerPrefs.GetInt ("CountHam") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 15);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Pizza") {
+			} else if (item.name == "Pizza") {
 				if (PlayerPrefs.GetInt ("Coins") < 15) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountPizza", PlayerPrefs.GetInt ("CountPizza") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 15);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Burger") {
+			} else if (item.name == "Burger") {
 				if (PlayerPrefs.GetInt ("Coins") < 15) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountBurger", PlayerPrefs.GetInt ("CountBurger") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 15);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Fries") {
+			} else if (item.name == "Fries") {
 				if (PlayerPrefs.GetInt ("Coins") < 5) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountFries", PlayerPrefs.GetInt ("CountFries") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 5);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Chicken") {
+			} else if (item.name == "Chicken") {
 				if (PlayerPrefs.GetInt ("Coins") < 10) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountChicken", PlayerPrefs.GetInt ("CountChicken") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 10);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "HotDog") {
+			} else if (item.name == "HotDog") {
 				if (PlayerPrefs.GetInt ("Coins") < 10) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountHotDog", PlayerPrefs.GetInt ("CountHotDog") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 10);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "Pasta") {
+			} else if (item.name == "Pasta") {
 				if (PlayerPrefs.GetInt ("Coins") < 5) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("CountPasta", PlayerPrefs.GetInt ("CountPasta") + 1);
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 5);
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "BoostSleep") {
+			} else if (item.name == "BoostSleep") {
 				if (PlayerPrefs.GetInt ("Coins") < 125) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					// Boost items change no stored stock count. Their effect is applied straight
 					// away through BesoinsModifier, after the coins are taken.
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 125);
 					besoins.BoostSleep ();
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "BoostJoy") {
+			} else if (item.name == "BoostJoy") {
 				if (PlayerPrefs.GetInt ("Coins") < 50) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 50);
 					besoins.BoostJoy ();
-					i.name = "Bought";
+					item.name = "Bought";
 				}
-			} else if (i.name == "BoostAll") {
+			} else if (item.name == "BoostAll") {
 				if (PlayerPrefs.GetInt ("Coins") < 250) {
-					GameObject enfant = GameObject.Find ("Menu - Money");
-					foreach (Transform t in enfant.transform) {
+					GameObject menuMoney = GameObject.Find ("Menu - Money");
+					foreach (Transform t in menuMoney.transform) {
 						t.gameObject.SetActive (true);
 					}
-					Destroy (i.gameObject);
+					Destroy (item.gameObject);
 				} else {
 					son.Play ();
 					PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 250);
 					besoins.BoostAll ();
-					i.name = "Bought";
+					item.name = "Bought";
 				}
 			}
 		}

@@ -10,7 +10,7 @@ public class PlayerControl : MonoBehaviour
     /// <summary>
     /// Touch steering value, kept near -1 to 1 and reset to 0 when no finger is down.
     /// </summary>
-    float i;
+    float steer;
 
     [HideInInspector]
     public bool facingRight = true;
@@ -122,36 +122,36 @@ public class PlayerControl : MonoBehaviour
                 if (Input.touchCount > 0)
                 {
                     // Right half of the screen steers right; each physics step with a finger down
-                    // moves i by 0.1, so full steer takes about ten steps.
+                    // moves steer by 0.1, so full steer takes about ten steps.
                     if (Input.GetTouch(0).position.x > Screen.width / 2)
                     {
-                        if (i<0.99f){
-                        	i=i+0.1f;
+                        if (steer<0.99f){
+                        	steer=steer+0.1f;
 						}
                     }
                     else
                     {
-                          if (i>-0.99f){
-                        	i=i-0.1f;
+                          if (steer>-0.99f){
+                        	steer=steer-0.1f;
 						}
 
                     }
                 }
                 else
                 {
-                    i = 0;
+                    steer = 0;
                 }
-                anim.SetFloat("Speed", Mathf.Abs(i));
+                anim.SetFloat("Speed", Mathf.Abs(steer));
                 if (isProtection)
                 {
-                    if (i * GetComponent<Rigidbody2D>().velocity.x < maxSpeed)
+                    if (steer * GetComponent<Rigidbody2D>().velocity.x < maxSpeed)
                     {
-                        GetComponent<Rigidbody2D>().AddForce(Vector2.right * i * moveForce * 3);
+                        GetComponent<Rigidbody2D>().AddForce(Vector2.right * steer * moveForce * 3);
                     }
                 }
-                else if (i * GetComponent<Rigidbody2D>().velocity.x < maxSpeed)
+                else if (steer * GetComponent<Rigidbody2D>().velocity.x < maxSpeed)
                 {
-                    GetComponent<Rigidbody2D>().AddForce(Vector2.right * i * moveForce);
+                    GetComponent<Rigidbody2D>().AddForce(Vector2.right * steer * moveForce);
                 }
 
                 if (Mathf.Abs(GetComponent<Rigidbody2D>().velocity.x) > maxSpeed)
@@ -159,11 +159,11 @@ public class PlayerControl : MonoBehaviour
                     GetComponent<Rigidbody2D>().velocity = new Vector2(Mathf.Sign(GetComponent<Rigidbody2D>().velocity.x) * maxSpeed, GetComponent<Rigidbody2D>().velocity.y);
                 }
             
-                if (i > 0 && !facingRight)
+                if (steer > 0 && !facingRight)
                 {
                     Flip();
                 }
-                else if (i < 0 && facingRight)
+                else if (steer < 0 && facingRight)
                 {
                     Flip();
                 }
