@@ -38,7 +38,7 @@ public class DecoBathroom : MonoBehaviour
 	/// Filled in BathShow from the children of "Element - bath", so every sprite under it can be
 	/// hidden before one is enabled.
 	/// </summary>
-	private UnityEngine.Component[] bath;
+	private Component[] bath;
 	private UISprite bath01;
 	private UISprite bath02;	
 	private UISprite bath03;	
@@ -52,7 +52,7 @@ public class DecoBathroom : MonoBehaviour
 	/// Index read from "BathroomToilet". Cases 0 to 4 map to Toilet01 to Toilet05.
 	/// </summary>
 	private int toiletOrder;
-	private UnityEngine.Component[] toilet;
+	private Component[] toilet;
 	private UISprite toilet01;
 	private UISprite toilet02;
 	private UISprite toilet04;
@@ -63,7 +63,7 @@ public class DecoBathroom : MonoBehaviour
 	/// Index read from "BathroomWall". Cases 0 to 7 map to Fond01 to Fond08.
 	/// </summary>
 	private int wallOrder;
-	private UnityEngine.Component[] wall;
+	private Component[] wall;
 	private UISprite fond01;
 	private UISprite fond02;
 	private UISprite fond03;
@@ -77,7 +77,7 @@ public class DecoBathroom : MonoBehaviour
 	/// Index read from "BathroomWindow". Cases 0 to 6 map to Fenetre01 to Fenetre07.
 	/// </summary>
 	private int windowOrder;
-	private UnityEngine.Component[] window;
+	private Component[] window;
 	private UISprite fenetre01;
 	private UISprite fenetre02;
 	private UISprite fenetre03;
@@ -90,7 +90,7 @@ public class DecoBathroom : MonoBehaviour
 	/// Index read from "BathroomCarpet". Cases 0 to 5 map to Tapis01 to Tapis06.
 	/// </summary>
 	private int carpetOrder;
-	private UnityEngine.Component[] carpet;
+	private Component[] carpet;
 	private UISprite tapis01;
 	private UISprite tapis02;
 	private UISprite tapis03;
@@ -102,7 +102,7 @@ public class DecoBathroom : MonoBehaviour
 	/// Index read from "BathroomGround". Cases 0 to 13 map to Sol01 to Sol14.
 	/// </summary>
 	private int groundOrder;
-	private UnityEngine.Component[] ground;
+	private Component[] ground;
 	private UISprite sol01;
 	private UISprite sol02;
 	private UISprite sol03;
@@ -122,7 +122,7 @@ public class DecoBathroom : MonoBehaviour
 	/// Index read from "BathroomTile". Cases 0 to 5 map to Carreaux01 to Carreaux06.
 	/// </summary>
 	private int tileOrder;
-	private UnityEngine.Component[] tile;
+	private Component[] tile;
 	private UISprite carreaux01;
 	private UISprite carreaux02;
 	private UISprite carreaux03;
@@ -386,7 +386,7 @@ public class DecoBathroom : MonoBehaviour
 		coins = PlayerPrefs.GetInt("Coins");
 		// Int32.Parse throws if the label holds anything other than an integer. Every path in this
 		// class writes only digits to it.
-		priceDisplay = System.Int32.Parse(price.text);
+		priceDisplay = int.Parse(price.text);
 
 		// When the price is "0", which covers an item already owned, this check always passes and
 		// the state is still rewritten to 2 for zero coins.
