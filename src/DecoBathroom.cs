@@ -766,9 +766,9 @@ public class DecoBathroom : MonoBehaviour
 		// Every sprite under "Element - bath" is hidden, and then only the browsed one is enabled.
 		// This also hides the bathAV sprites when they are children of that object.
 		bath = GameObject.Find("Element - bath").GetComponentsInChildren<UISprite>();
-		foreach (UISprite item in bath)
+		foreach (UISprite sprite in bath)
 		{
-			item.enabled = false;
+			sprite.enabled = false;
 		}
 		switch(bathOrder)
         {
@@ -938,9 +938,9 @@ public class DecoBathroom : MonoBehaviour
         // key.
         toiletOrder = PlayerPrefs.GetInt("BathroomToilet");
 		toilet = GameObject.Find("Element - toilet").GetComponentsInChildren<UISprite>();
-		foreach (UISprite item in toilet)
+		foreach (UISprite sprite in toilet)
 		{
-			item.enabled = false;
+			sprite.enabled = false;
 		}
 		switch(toiletOrder)
         {
@@ -1117,9 +1117,9 @@ public class DecoBathroom : MonoBehaviour
 
         wallOrder = PlayerPrefs.GetInt("BathroomWall");
 		wall = GameObject.Find("Element - wall").GetComponentsInChildren<UISprite>();
-		foreach (UISprite item in wall)
+		foreach (UISprite sprite in wall)
 		{
-			item.enabled = false;
+			sprite.enabled = false;
 		}
 		switch(wallOrder)
         {
@@ -1370,9 +1370,9 @@ public class DecoBathroom : MonoBehaviour
 
         windowOrder = PlayerPrefs.GetInt("BathroomWindow");
 		window = GameObject.Find("Element - window").GetComponentsInChildren<UISprite>();
-		foreach (UISprite item in window)
+		foreach (UISprite sprite in window)
 		{
-			item.enabled = false;
+			sprite.enabled = false;
 		}
 		switch(windowOrder)
         {
@@ -1597,9 +1597,9 @@ public class DecoBathroom : MonoBehaviour
 
         carpetOrder = PlayerPrefs.GetInt("BathroomCarpet");
 		carpet = GameObject.Find("Element - carpet").GetComponentsInChildren<UISprite>();
-		foreach (UISprite item in carpet)
+		foreach (UISprite sprite in carpet)
 		{
-			item.enabled = false;
+			sprite.enabled = false;
 		}
 		switch(carpetOrder)
         {
@@ -1801,9 +1801,9 @@ public class DecoBathroom : MonoBehaviour
 
         groundOrder = PlayerPrefs.GetInt("BathroomGround");
 		ground = GameObject.Find("Element - ground").GetComponentsInChildren<UISprite>();
-		foreach (UISprite item in ground)
+		foreach (UISprite sprite in ground)
 		{
-			item.enabled = false;
+			sprite.enabled = false;
 		}
 		switch(groundOrder)
         {
@@ -2204,9 +2204,9 @@ public class DecoBathroom : MonoBehaviour
 
         tileOrder = PlayerPrefs.GetInt("BathroomTile");
 		tile = GameObject.Find("Element - tile").GetComponentsInChildren<UISprite>();
-		foreach (UISprite item in tile)
+		foreach (UISprite sprite in tile)
 		{
-			item.enabled = false;
+			sprite.enabled = false;
 		}
 		switch(tileOrder)
         {

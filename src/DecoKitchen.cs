@@ -774,9 +774,9 @@ public class DecoKitchen : MonoBehaviour {
         fridge = GameObject.Find("Element - fridge").GetComponentsInChildren<UISprite>();
 
         // Every fridge sprite is hidden so that only the selected one is visible after the switch.
-        foreach (UISprite us in fridge)
+        foreach (UISprite sprite in fridge)
         {
-            us.enabled = false;
+            sprite.enabled = false;
         }
 
         switch (fridgeOrder)
@@ -1043,9 +1043,9 @@ public class DecoKitchen : MonoBehaviour {
 
         hotte = GameObject.Find("Element - hotte").GetComponentsInChildren<UISprite>();
 
-        foreach (UISprite us in hotte)
+        foreach (UISprite sprite in hotte)
         {
-            us.enabled = false;
+            sprite.enabled = false;
         }
 
         switch (hotteOrder)
@@ -1267,9 +1267,9 @@ public class DecoKitchen : MonoBehaviour {
 
         wall = GameObject.Find("Element - wall").GetComponentsInChildren<UISprite>();
 
-        foreach (UISprite us in wall)
+        foreach (UISprite sprite in wall)
         {
-            us.enabled = false;
+            sprite.enabled = false;
         }
 
         switch (wallOrder)
@@ -1593,9 +1593,9 @@ public class DecoKitchen : MonoBehaviour {
 
         window = GameObject.Find("Element - window").GetComponentsInChildren<UISprite>();
 
-        foreach(UISprite us in window)
+        foreach(UISprite sprite in window)
         {
-            us.enabled = false;
+            sprite.enabled = false;
         }
 
         switch (windowOrder)
@@ -1886,9 +1886,9 @@ public class DecoKitchen : MonoBehaviour {
 
         table = GameObject.Find("Element - table").GetComponentsInChildren<UISprite>();
 
-        foreach (UISprite us in table)
+        foreach (UISprite sprite in table)
         {
-            us.enabled = false;
+            sprite.enabled = false;
         }
 
         switch (tableOrder)
@@ -2178,9 +2178,9 @@ public class DecoKitchen : MonoBehaviour {
 
         curtain = GameObject.Find("Element - curtain").GetComponentsInChildren<UISprite>();
 
-        foreach (UISprite us in curtain)
+        foreach (UISprite sprite in curtain)
         {
-            us.enabled = false;
+            sprite.enabled = false;
         }
 
         switch (curtainOrder)

@@ -739,8 +739,8 @@ public class DecoRoom : MonoBehaviour {
         // children are hidden here, along with any UISprite on the parent itself.
         bed = GameObject.Find("Element - bed").GetComponentsInChildren<UISprite>();
 
-        foreach (UISprite t in bed) {
-            t.enabled = false;
+        foreach (UISprite sprite in bed) {
+            sprite.enabled = false;
         }
 
         switch (bedOrder) {
@@ -871,8 +871,8 @@ public class DecoRoom : MonoBehaviour {
         lampOrder = PlayerPrefs.GetInt("RoomLight");
         lamp = GameObject.Find("Element - lamp").GetComponentsInChildren<UISprite>();
 
-        foreach (UISprite t in lamp) {
-            t.enabled = false;
+        foreach (UISprite sprite in lamp) {
+            sprite.enabled = false;
         }
 
         switch (lampOrder) {
@@ -961,8 +961,8 @@ public class DecoRoom : MonoBehaviour {
         wallOrder = PlayerPrefs.GetInt("RoomWall");
         wall = GameObject.Find("Element - wall").GetComponentsInChildren<UISprite>();
         
-        foreach (UISprite t in wall) {
-            t.enabled = false;
+        foreach (UISprite sprite in wall) {
+            sprite.enabled = false;
         }
 
         switch (wallOrder) {
@@ -1078,8 +1078,8 @@ public class DecoRoom : MonoBehaviour {
         windowOrder = PlayerPrefs.GetInt("RoomWindow");
         window = GameObject.Find("Element - window").GetComponentsInChildren<UISprite>();
 
-        foreach (UISprite t in window) {
-            t.enabled = false;
+        foreach (UISprite sprite in window) {
+            sprite.enabled = false;
         }
 
         switch (windowOrder) {
@@ -1186,8 +1186,8 @@ public class DecoRoom : MonoBehaviour {
         carpetOrder = PlayerPrefs.GetInt("RoomCarpet");
         carpet = GameObject.Find("Element - carpet").GetComponentsInChildren<UISprite>();
 
-        foreach (UISprite t in carpet) {
-            t.enabled = false;
+        foreach (UISprite sprite in carpet) {
+            sprite.enabled = false;
         }
 
         switch (carpetOrder) {
@@ -1283,8 +1283,8 @@ public class DecoRoom : MonoBehaviour {
         groundOrder = PlayerPrefs.GetInt("RoomGround");
         ground = GameObject.Find("Element - ground").GetComponentsInChildren<UISprite>();
 
-        foreach (UISprite t in ground) {
-            t.enabled = false;
+        foreach (UISprite sprite in ground) {
+            sprite.enabled = false;
         }
 
         switch (groundOrder) {
@@ -1461,8 +1461,8 @@ public class DecoRoom : MonoBehaviour {
         curtainOrder = PlayerPrefs.GetInt("RoomCurtain");
         curtain = GameObject.Find("Element - curtain").GetComponentsInChildren<UISprite>();
 
-        foreach (UISprite t in curtain) {
-            t.enabled = false;
+        foreach (UISprite sprite in curtain) {
+            sprite.enabled = false;
         }
 
         switch (curtainOrder) {
